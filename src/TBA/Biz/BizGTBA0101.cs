@@ -79,7 +79,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
                 openfilefullpath = ofd.FileName;
 
-                strReadFileName = openfilefullpath.Substring(openfilefullpath.LastIndexOf("\\") + 1);
+                strReadFileName = Path.GetFileName(openfilefullpath);
 
                 int intExtensionIndex = strReadFileName.LastIndexOf(".");
                 strReadFileExtension = intExtensionIndex >= 0 ? strReadFileName.Substring(intExtensionIndex) : string.Empty;
@@ -259,7 +259,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
                     foreach (string filepath in strReadFile)
                     {
-                        string strFileName = filepath.Substring(filepath.LastIndexOf("\\") + 1);
+                        string strFileName = Path.GetFileName(filepath);
 
                         strHash = string.Empty;
                         strdChohyoId = string.Empty;
@@ -292,7 +292,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     decfilefullpath = Application.StartupPath + "\\tmp\\" + strHash;
                                 }
 
-                                if (!CryptoUtil.DecriptAesEcb("YOUR-16-BYTE-KEY", filepath, decfilefullpath))
+                                if (!CryptoUtil.DecriptAesEcb("YOUR_16_BYTE_KEY", filepath, decfilefullpath))
                                 {
                                     Logger.Debug(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "復号化エラー", string.Empty);
                                     MsgUtil.MsgSelect("ML003E", "ファイル復号化");

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using Microsoft.VisualBasic.CompilerServices;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Data.Entity;
 
 namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 {

@@ -6,8 +6,6 @@ using System.IO;
 using System.Reflection;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Context;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Ctrl;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Err;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 

@@ -1,12 +1,11 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Biz;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Print;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using System.Data;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz;
-using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Util;
 using System.Reflection;
 
 namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
@@ -665,6 +664,120 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             {
                 Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, e.Message);
                 throw e;
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+
+        /// <summary>
+        /// コンボボックスにリストを設定する（未選択の状態）
+        /// </summary>
+        /// <param name="cmbBox">コンボボックス</param>
+        /// <param name="aryList">リスト</param>
+        private void SetCmbBoxList(ref ComboBox cmbBox, ArrayList aryList)
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                cmbBox.DataSource = aryList.Clone();
+                cmbBox.SelectedIndex = -1;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw ex;
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// コンボボックスのリストをクリアする
+        /// </summary>
+        /// <param name="cmbBox">コンボボックス</param>
+        private void ClearCmbBoxList(ref ComboBox cmbBox)
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                cmbBox.DataSource = null;
+                cmbBox.Items.Clear();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw ex;
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// コントロール配下のテキストボックスをクリアする
+        /// </summary>
+        /// <param name="controls">コントロール</param>
+        private void clearControl(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                if (control is TextBox)
+                {
+                    control.ResetText();
+                }
+                clearControl(control.Controls);
+            }
+        }
+
+        /// <summary>
+        /// 設定ファイルの申請者の情報をセットする
+        /// </summary>
+        private void SetConfigValue()
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                txtApplName.Text = ClsAplSet.applName;
+                txtTelNo.Text = ClsAplSet.telNo;
+                txtMailAddress.Text = ClsAplSet.mailAddress;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw ex;
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 一覧データをグリッドに表示し、件数を表示する
+        /// </summary>
+        private void SetRedeliverApplDataGridViewData()
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                dgvRedeliverAppl.AutoGenerateColumns = false;
+                dgvRedeliverAppl.DataSource = clsBizGTBA0201.RedeliverApplDataTable;
+                lblCount.Text = string.Format(C_ROWCOUNT, clsBizGTBA0201.RedeliverApplDataTable.Rows.Count);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                throw ex;
             }
             finally
             {

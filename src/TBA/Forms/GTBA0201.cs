@@ -1,11 +1,13 @@
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz;
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
 
 namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 {
@@ -580,6 +582,285 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             finally
             {
                 Cursor.Current = cursor;
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 登録ボタンのClick処理を実装します。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnSet_Click(object sender, EventArgs e)
+        {
+            Cursor cursor = Cursor.Current;
+
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+                Cursor.Current = Cursors.WaitCursor;
+
+                // 入力チェック
+                if (!CheckInputData())
+                {
+                    return;
+                }
+
+                string strPtype = CodeUtil.GetCode("CZ089", cmbPtypeDivName.SelectedValue.ToString());
+                string strPlateSize = Convert.ToString(cmbPlateSize.SelectedItem);
+                string strGroupNo = txtGroupNo.Text.Trim();
+
+                // 一時保存ファイル読込と同じキーで行データを作成
+                Hashtable dh = new Hashtable();
+                dh.Add("NO", (clsBizGTBA0201.RedeliverApplDataTable.Rows.Count + 1).ToString());
+                dh.Add("APPL_KIND_DIV", CodeUtil.GetCode("CZ289", cmbApplyDivName.SelectedValue.ToString()));
+                dh.Add("CHASSISNO", txtChassisNo.Text);
+                dh.Add("USEPOSITIONBASES", txtUsePosiName.Text);
+                dh.Add("DEALERCD", ClsAplSet.dealerCD);
+                dh.Add("PLATEPLACENAME", cmbPlatePlaceName.Text);
+                dh.Add("GROUPNO", strGroupNo);
+                dh.Add("KANACHAR", txtKana.Text);
+                dh.Add("SERIALSPECNO", txtSpecNo.Text);
+                dh.Add("PTYPE", strPtype);
+                dh.Add("PLATEINPOSIDIV", Convert.ToString(cmbPlateInstposiDiv.SelectedItem));
+                dh.Add("PKIND", Convert.ToString(cmbPkindDivName.SelectedItem));
+                dh.Add("PLATESIZE", strPlateSize);
+                dh.Add("REASON", Convert.ToString(cmbReason.SelectedItem));
+                dh.Add("OWNERCODE", txtOwnerCode.Text);
+                dh.Add("OWNERNAME", txtOwnerName.Text);
+                dh.Add("OWNERZIP", txtOwnerZip1.Text + txtOwnerZip2.Text);
+                dh.Add("OWNERADDR", txtOwnerAddr.Text);
+                dh.Add("USERNAME", txtUserName.Text);
+                dh.Add("USERZIP", txtUserZip1.Text + txtUserZip2.Text);
+                dh.Add("USERADDR", txtUserAddr.Text);
+                dh.Add("APPLIER_NAME", txtApplName.Text);
+                dh.Add("APPLIER_TEL", txtTelNo.Text);
+                dh.Add("MAIL_ADDRESS", txtMailAddress.Text);
+                dh.Add("CONTRIBUTION", txtContribution.Text);
+                dh.Add("CONTRIBUTION_GROUP_DIV", CodeUtil.GetCode("CZ288", cmbContributionGroupDivName.SelectedItem.ToString()));
+                dh.Add("CONTRIBUTION_NAME", txtContributeName.Text);
+                dh.Add("CONTRIBUTION_ZIP", txtContributeZip1.Text + txtContributeZip2.Text);
+                dh.Add("CONTRIBUTION_ADDR", txtContributeAddr.Text);
+                dh.Add("CONTRIBUTION_CERTIFICATE_NO", txtContributionNo.Text);
+
+                // 登録番号・車両番号（原付と軽自動車の小板は分類番号が先頭）
+                if ((strPtype == "4") || (strPtype == "2" && CodeUtil.GetCode("CZ072", strPlateSize) == "3"))
+                {
+                    dh.Add("CARNO", (strGroupNo + " " + cmbPlatePlaceName.Text + " " + txtKana.Text + " " + txtSpecNo.Text).Trim());
+                }
+                else
+                {
+                    dh.Add("CARNO", cmbPlatePlaceName.Text + " " + (strGroupNo + " " + txtKana.Text + " " + txtSpecNo.Text).Trim());
+                }
+
+                if (editRow != null)
+                {
+                    // 編集中の行を書き換え、通常の状態に戻す
+                    dh.Remove("NO");
+                    foreach (DictionaryEntry item in dh)
+                    {
+                        editRow[item.Key.ToString()] = item.Value;
+                    }
+                    clsBizGTBA0201.RedeliverApplDataTable.AcceptChanges();
+                    btnCancel_Click(sender, e);
+                }
+                else
+                {
+                    clsBizGTBA0201.AddDataRow(dh);
+                    ClearInputControls();
+                    SetRedeliverApplDataGridViewData();
+                    SetOutPutButtonEnabled(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                exFlg = true;
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                MsgUtil.MsgSelect("ML003E", "再交付・交換申請書作成");
+                UnLoad();
+            }
+            finally
+            {
+                Cursor.Current = cursor;
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 編集ボタン（グリッド）のClick処理を実装します。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        /// <param name="e">イベント引数</param>
+        private void dgvRedeliverAppl_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                if (e.RowIndex < 0 || !dgvRedeliverAppl.Columns[e.ColumnIndex].Name.Equals("ColumnEdit"))
+                {
+                    return;
+                }
+
+                // 選択行を入力欄に呼び出す
+                editRow = ((DataRowView)dgvRedeliverAppl.Rows[e.RowIndex].DataBoundItem).Row;
+                SetGridRowData(editRow);
+
+                //DataGridView背景色・文字色を編集時の色に変更
+                dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionBackColor = EditSelectionBackColor;
+                dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionForeColor = EditSelectionForeColor;
+
+                SetButtonEnabled(true);
+                SetOutPutButtonEnabled(false);
+                lblEdit.Visible = true;
+                //DataGridView無効
+                dgvRedeliverAppl.Enabled = false;
+            }
+            catch (Exception ex)
+            {
+                exFlg = true;
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                MsgUtil.MsgSelect("ML003E", "再交付・交換申請書作成");
+                UnLoad();
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 削除ボタンのClick処理を実装します。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            Cursor cursor = Cursor.Current;
+
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+                Cursor.Current = Cursors.WaitCursor;
+
+                // 編集中の行を削除し、通常の状態に戻す
+                clsBizGTBA0201.RedeliverApplDataTable.Rows.Remove(editRow);
+                clsBizGTBA0201.RedeliverApplDataTable.AcceptChanges();
+                editRow = null;
+                ClearInputControls();
+
+                SetButtonEnabled(false);
+                lblEdit.Visible = false;
+                dgvRedeliverAppl.Enabled = true;
+                SetRedeliverApplDataGridViewData();
+                SetOutPutButtonEnabled(true);
+            }
+            catch (Exception ex)
+            {
+                exFlg = true;
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                MsgUtil.MsgSelect("ML003E", "再交付・交換申請書作成");
+                UnLoad();
+            }
+            finally
+            {
+                Cursor.Current = cursor;
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 出力ボタンのClick処理を実装します。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnModify_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                // 一時保存ファイル出力
+                clsBizGTBA0201.WriteCSVFile(ClsAplSet.dealerCD);
+            }
+            catch (Exception ex)
+            {
+                exFlg = true;
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                MsgUtil.MsgSelect("ML003E", "一時保存ファイル作成");
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 印刷ボタンのClick処理を実装します。
+        /// </summary>
+        /// <param name="sender">イベント発生元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+
+                // 一覧データに通し番号とディーラーコードをセット
+                clsBizGTBA0201.InitRecordNo(ClsAplSet.dealerCD);
+
+                if (clsGTBA0202 != null)
+                {
+                    clsGTBA0202.Dispose();
+                }
+                clsGTBA0202 = new GTBA0202();
+                clsGTBA0202.clsBizGTBA0202.Mode = Const.C_MODE_PRINT;
+                clsGTBA0202.clsBizGTBA0202.RedeliverApplGTBA0202 = clsBizGTBA0201.RedeliverApplGTBA0201;
+
+                //子画面オープン時、親以外のイベントを解除する。
+                RemoveEventHandler();
+                clsGTBA0202.ShowDialog(this);
+                //子画面クローズ時、イベントハンドラを追加する。
+                AddEventHandler();
+
+                // 印刷済みの申請を一覧から削除
+                if (clsGTBA0202.clsBizGTBA0202.GridClear)
+                {
+                    clsBizGTBA0201.RedeliverApplDataTable.Clear();
+                    SetRedeliverApplDataGridViewData();
+                    SetOutPutButtonEnabled(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                exFlg = true;
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                MsgUtil.MsgSelect("ML003E", "印刷処理");
+                UnLoad();
+            }
+            finally
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
+            }
+        }
+
+        /// <summary>
+        /// 画面終了
+        /// </summary>
+        private void UnLoad()
+        {
+            try
+            {
+                Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, ex.Message);
+                this.Close();
+            }
+            finally
+            {
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
             }
         }

@@ -288,7 +288,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, C_METHODSTART);
                 // Any close, including Close() from code, is cancelled while printing is in
                 // progress.
-                if (!ClsFormSetting.FormClose)
+                if (!TBA.ClsFormSetting.FormClose)
                 {
                     e.Cancel = true;
                     ((GTBA0202)sender).Visible = true;

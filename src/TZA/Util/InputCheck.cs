@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using CALTEVEX.Genesis.ClientFW;
-using CALTEVEX.NAVIT.NSP.CommonUtil;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Properties;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using System.Globalization;
