@@ -353,7 +353,6 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             this.Text = "GTBA0102　設定";
             this.Load += new System.EventHandler(this.GTBA0102_Load);
             this.ResumeLayout(false);
-            this.PerformLayout();
         }
 
         private System.Windows.Forms.Label lblTitle;
