@@ -772,6 +772,11 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 
                 dgvRedeliverAppl.AutoGenerateColumns = false;
                 dgvRedeliverAppl.DataSource = clsBizGTBA0201.RedeliverApplDataTable;
+                // 先頭行を表示位置とする（取消時の表示位置の調整で参照する）
+                if (dgvRedeliverAppl.Rows.Count > 0)
+                {
+                    dgvRedeliverAppl.FirstDisplayedCell = dgvRedeliverAppl["ColumnNo", 0];
+                }
                 lblCount.Text = string.Format(C_ROWCOUNT, clsBizGTBA0201.RedeliverApplDataTable.Rows.Count);
             }
             catch (Exception ex)
