@@ -20,6 +20,25 @@ namespace TBA.Tests
             Assert.Equal(new[] { message }, shown);
         }
 
+        [Theory]
+        [InlineData(false, null, "txtContribution", "2000")]
+        [InlineData(true, "標板の種類が「ペイント（さわやか国体） 寄附あり」の場合、寄付金または寄付金受領証明書番号を入力してください。", "cmbPkindDivName", "ペイント（さわやか国体） 寄附あり")]
+        [InlineData(false, "この申請では寄付金受領証明書番号は入力できません。", "txtContribution", "", "txtContributionNo", "1234567890", "cmbContributionGroupDivName", "", "txtContributeZip1", "", "txtContributeZip2", "", "txtContributeAddr", "")]
+        [InlineData(false, "寄付金は1,000,000円以下で入力してください。", "txtContribution", "1000100")]
+        [InlineData(false, "寄付金は1,000円以上で入力してください。", "txtContribution", "900")]
+        [InlineData(false, "寄付金は100円単位で入力してください。", "txtContribution", "1050")]
+        [InlineData(true, "標板の種類「ペイント（「ぐんま花博」開催記念） 寄附あり」と寄付先「さわやか国体」の組合せが正しくありません。", "cmbPkindDivName", "ペイント（「ぐんま花博」開催記念） 寄附あり", "cmbContributionGroupDivName", "さわやか国体", "txtContribution", "2000", "txtContributeName", "群馬次郎", "txtContributeAddr", "群馬県前橋市大手町１－１")]
+        public void ContributionRulesShowTheirMessage(bool exchange, string message, params string[] changes)
+        {
+            ListScreen.Open(form =>
+            {
+                string[] shown = ListScreen.Add(form, exchange ? ListScreen.Exchange : ListScreen.Reissue, changes);
+
+                Assert.Equal(message == null ? new string[0] : new[] { message }, shown);
+                Assert.Equal(message == null ? 1 : 0, ListScreen.Table(form).Rows.Count);
+            });
+        }
+
         [Fact]
         public void CodeTableGivesEmptyForWhatItLacks()
         {
