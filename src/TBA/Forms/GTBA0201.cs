@@ -500,10 +500,11 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             try
             {
                 // 行番号をセット
-                if (e.RowIndex >= 0)
+                // The number is checked on every row paint, so it stays in step with the row
+                // order after sorting or deleting. It is written only when it differs: writing
+                // repaints the row, and writing every time would repaint it without end.
+                if (e.RowIndex >= 0 && !(e.RowIndex + 1).ToString().Equals(this.dgvRedeliverAppl["ColumnNo", e.RowIndex].Value))
                 {
-                    // The number is written on every row paint, so it stays in step with the row
-                    // order after sorting or deleting.
                     this.dgvRedeliverAppl["ColumnNo", e.RowIndex].Value = (e.RowIndex + 1).ToString();
                 }
             }
@@ -706,7 +707,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 editRow = ((DataRowView)dgvRedeliverAppl.Rows[e.RowIndex].DataBoundItem).Row;
                 SetGridRowData(editRow);
 
-                //DataGridView背景色・文字色を編集時の色に変更
+                //DataGridView背景色・文字色を編集時の色に変更（取消時に戻す色を保持）
+                DgvSelectionBackColor = dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionBackColor;
+                DgvSelectionForeColor = dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionForeColor;
                 dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionBackColor = EditSelectionBackColor;
                 dgvRedeliverAppl.CurrentRow.DefaultCellStyle.SelectionForeColor = EditSelectionForeColor;
 
