@@ -184,7 +184,9 @@ namespace TBA.Tests
                 Assert.Equal("滅失", table.Rows[0]["REASON"]);
                 Assert.Equal("HA36S-100200", table.Rows[1]["CHASSISNO"]);
                 Assert.False(Ui.Get<Label>(form, "lblEdit").Visible);
-                Assert.True(Ui.Get<DataGridView>(form, "dgvRedeliverAppl").Enabled);
+                DataGridView grid = Ui.Get<DataGridView>(form, "dgvRedeliverAppl");
+                Assert.True(grid.Enabled);
+                Assert.Equal(System.Drawing.Color.Empty, grid.Rows[0].DefaultCellStyle.SelectionForeColor);
             });
         }
 
