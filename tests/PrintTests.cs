@@ -25,7 +25,7 @@ namespace TBA.Tests
             RedeliverAppl list = null;
             ListScreen.Open(form =>
             {
-                ListScreen.Add(form, ListScreen.Reissue);
+                ListScreen.Add(form, ListScreen.Reissue, "txtUserAddr", LongAddress);
                 ListScreen.Add(form, ListScreen.Exchange, "txtOwnerAddr", LongAddress);
                 form.clsBizGTBA0201.InitRecordNo(ClsAplSet.dealerCD);
                 list = form.clsBizGTBA0201.RedeliverApplGTBA0201;
@@ -72,6 +72,8 @@ namespace TBA.Tests
             Assert.Equal("ABC-1234567", Field(reissue, "CHASSIS_NO"));
             Assert.Equal("14", Field(reissue, "PKIND_DIV"));
             Assert.Equal("〒320-0033 栃木県宇都宮市本町１－１", Field(reissue, "OWNER_ADDR1"));
+            Assert.Equal(LongAddress.Substring(0, 28), Field(reissue, "USER_ADDR1"));
+            Assert.Equal(LongAddress.Substring(28, 38), Field(reissue, "USER_ADDR2"));
             Assert.Contains("VISIBLE=EXCUSE_DAMAGE", reissue);
             Assert.Equal("\\2,000", Field(reissue, "CONTRIBUTION"));
             Assert.StartsWith("B12/5/", Field(reissue, "QR_CODE"));

@@ -120,7 +120,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             string USER_ADDR3 = string.Empty;
             StringInfo str4 = new StringInfo(paramHash[PTBA0101.ITEM_USER_ADDR].ToString());
 
-            if (!paramHash[PTBA0101.ITEM_OWNER_ZIP].ToString().Equals(string.Empty))
+            if (!paramHash[PTBA0101.ITEM_USER_ZIP].ToString().Equals(string.Empty))
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_USER_ADDR].ToString()))
                 {
