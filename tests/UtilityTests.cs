@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Xunit;
 
@@ -65,6 +68,40 @@ namespace TBA.Tests
 
             Assert.False(CryptoUtil.DecriptAesEcb("0123456789ABCDEF", encrypted, Path.Combine(folder, "wrong.csv")));
             Assert.False(CryptoUtil.DecriptAesEcb("YOUR_16_BYTE_KEY", plain, Path.Combine(folder, "notencrypted.csv")));
+        }
+
+        [Fact]
+        public void AFailedLogWriteLeavesTheLogFreeForTheNextWriter()
+        {
+            FieldInfo logPath = typeof(Logger).GetField("logPath", BindingFlags.NonPublic | BindingFlags.Static);
+            string kept = (string)logPath.GetValue(null);
+            string file = Path.Combine(Ui.Folder("logfail"), "file");
+            File.WriteAllText(file, "");
+            logPath.SetValue(null, Path.Combine(file, "log") + Path.DirectorySeparatorChar);
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => Logger.Info("a write into a folder that cannot be made"));
+            }
+            finally
+            {
+                logPath.SetValue(null, kept);
+            }
+
+            Exception failure = null;
+            Thread next = new Thread(() =>
+            {
+                try
+                {
+                    Logger.Info("the next write");
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            }) { IsBackground = true };
+            next.Start();
+            Assert.True(next.Join(10000));
+            Assert.Null(failure);
         }
     }
 }

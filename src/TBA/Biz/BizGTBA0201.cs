@@ -617,6 +617,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
         internal void WriteCSVFile(string strDealerCode) 
         {
             ArrayList arrCSVOut = null;
+            SaveFileDialog sfd = null;
 
             //暗号化される前のファイル名
             string tmpcsvName = "再交付・交換申請書作成一時保存ファイル_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
@@ -633,7 +634,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
             try 
             {
                 //CSVファイル格納先（奇峰システムで指定できるように）
-                SaveFileDialog sfd = new SaveFileDialog();
+                sfd = new SaveFileDialog();
                 DialogResult returnFile = DialogResult.None;
 
                 sfd.Filter = "encファイル(*.enc)|*.enc";
@@ -753,6 +754,10 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
             finally 
             {
                 arrCSVOut = null;
+                if (sfd != null)
+                {
+                    sfd.Dispose();
+                }
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodEnd");
             }
         }

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Windows;
 using System.Text;
+using System.Globalization;
 using Microsoft.VisualBasic;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.TBA;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
@@ -498,12 +499,17 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 retStatus = false;
             }
             // Rotation runs while the mutex is still held, so no other writer appends during the
-            // renames. Exceptions thrown by rotateLog propagate from here.
-            rotateLog(logFileName);
-
-            // ファイルへの書込み排他制御用のミューテックスを解放
-            mutex.ReleaseMutex();
-            mutex.Close();
+            // renames. Exceptions thrown by rotateLog propagate from here, after the mutex is released.
+            try
+            {
+                rotateLog(logFileName);
+            }
+            finally
+            {
+                // ファイルへの書込み排他制御用のミューテックスを解放
+                mutex.ReleaseMutex();
+                mutex.Close();
+            }
 
             if (retStatus == false)
             {
@@ -593,14 +599,19 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             {
                 // ファイル名に含まれる年月日を取得
                 string filenameDate = logFiles[i].Name.Replace(logPrefix, "");
-                // The name must have at least 8 characters after the prefix. This call is outside
-                // the try, so a shorter matching name throws out of deleteLog unwrapped.
+                // A name that does not go on with a yyyyMMdd date after the prefix is not a log
+                // file and is skipped.
+                DateTime fileDate;
+                if (filenameDate.Length < 8 || !DateTime.TryParseExact(filenameDate.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out fileDate))
+                {
+                    continue;
+                }
                 filenameDate = filenameDate.Substring(0, 8);
 
                 // 取得した年月日を日付に変換し、基準日より過去であれば削除
                 try
                 {
-                    // A date that fails to parse lands in the catch, which stops the whole scan
+                    // A file that cannot be deleted lands in the catch, which stops the whole scan
                     // with a deletion error.
                     if (convertDate(filenameDate) < deleteTime && File.Exists(logFiles[i].DirectoryName + @"\" + logFiles[i].Name))
                     {

@@ -100,6 +100,11 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
         /// <returns>バイト数(文字列の場合はSJIS換算桁数)</returns>
         public static int GetByte(String st)
         {
+            if (st == null)
+            {
+                // 文字列型のnullもオブジェクト版と同じく-1を返す
+                return -1;
+            }
             // Code page 932 (Shift_JIS) counts full-width characters as 2 bytes, so "Aあ" gives 3.
             return System.Text.Encoding.GetEncoding(932).GetByteCount(st);
         }
