@@ -403,7 +403,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
 
                             }
-                            else if (!int.TryParse(strdCardSum, out _) || int.Parse(strdCardSum) < 1 | int.Parse(strdCardSum) > 1000)
+                            else if (!int.TryParse(strdCardSum, out int intCardSum) || intCardSum < 1 | intCardSum > 1000)
                             {
                                 if (strErrMsgTotal.Equals(string.Empty))
                                 {
@@ -530,7 +530,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             strErrMsg = MsgUtil.GetMessageString("ML001E", "レコード番号");
                             errFlg = true;
                         }
-                        else if (!int.TryParse(strNo, out _) || int.Parse(strNo) < 1 | int.Parse(strNo) > 1000)
+                        else if (!int.TryParse(strNo, out int intNo) || intNo < 1 | intNo > 1000)
                         {
                             strErrMsg = MsgUtil.GetMessageString("ML001E", "レコード番号");
                             errFlg = true;
@@ -867,7 +867,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     errFlg = true;
                                     booBlFormatFlgData = true;
                                 }
-                                else if (!int.TryParse(strSerialSpecNo, out _) || int.Parse(strSerialSpecNo) < 1 | int.Parse(strSerialSpecNo) > 9999)
+                                else if (!int.TryParse(strSerialSpecNo, out int intSerialSpecNo) || intSerialSpecNo < 1 | intSerialSpecNo > 9999)
                                 {
                                     if (strErrMsg.Equals(string.Empty))
                                     {

@@ -1136,7 +1136,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
 
                     //範囲チェック
-                    if (!int.TryParse(strSerialSpecNo, out _) || int.Parse(strSerialSpecNo) < C_INT_SERIALSPECNO_MIN_1 | int.Parse(strSerialSpecNo) > C_INT_SERIALSPECNO_MAX_9999)
+                    if (!int.TryParse(strSerialSpecNo, out int intSerialSpecNo) || intSerialSpecNo < C_INT_SERIALSPECNO_MIN_1 | intSerialSpecNo > C_INT_SERIALSPECNO_MAX_9999)
                     {
                         #region 範囲チェック
 

@@ -601,8 +601,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 string filenameDate = logFiles[i].Name.Replace(logPrefix, "");
                 // A name that does not go on with a yyyyMMdd date after the prefix is not a log
                 // file and is skipped.
-                DateTime fileDate;
-                if (filenameDate.Length < 8 || !DateTime.TryParseExact(filenameDate.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out fileDate))
+                if (filenameDate.Length < 8 || !DateTime.TryParseExact(filenameDate.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
                 {
                     continue;
                 }
