@@ -179,7 +179,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
             //エラーチェック
             bool errFlg = false;
-            string strHash = null;
+            string strDecFileName = null;
             StringInfo si;
 
             //Log
@@ -261,7 +261,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     {
                         string strFileName = Path.GetFileName(filepath);
 
-                        strHash = string.Empty;
+                        strDecFileName = string.Empty;
                         strdChohyoId = string.Empty;
                         strVersion = string.Empty;
                         strdCardSum = string.Empty;
@@ -280,8 +280,8 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             else
                             {
-                                strHash = strFileName.Replace(".enc", ".csv");
-                                decfilefullpath = decfilepath + strHash;
+                                strDecFileName = strFileName.Replace(".enc", ".csv");
+                                decfilefullpath = decfilepath + strDecFileName;
 
                                 if (File.Exists(decfilefullpath))
                                 {
@@ -289,7 +289,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     {
                                         Directory.CreateDirectory(Application.StartupPath + "\\tmp\\");
                                     }
-                                    decfilefullpath = Application.StartupPath + "\\tmp\\" + strHash;
+                                    decfilefullpath = Application.StartupPath + "\\tmp\\" + strDecFileName;
                                 }
 
                                 if (!CryptoUtil.DecriptAesEcb("YOUR_16_BYTE_KEY", filepath, decfilefullpath))

@@ -1,5 +1,6 @@
 using Hos.CnDraw;
 using Hos.CnDraw.Object;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using System;
 using System.Collections;
@@ -27,25 +28,25 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
         /// <param name="paramHash">印刷データ</param>
         public static void DoEdit(CnForm cnForm, Hashtable paramHash)
         {
-            string APPLYringFontType = "";
+            string excuseObjectName = "";
 
             //住所格納クラス初期化
             string CONTRIBUTION_ADDR1 = string.Empty;
             string CONTRIBUTION_ADDR2 = string.Empty;
-            StringInfo str = new StringInfo(paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString());
+            StringInfo contributionAddr = new StringInfo(paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString());
 
             if (!paramHash[PTBA0101.ITEM_CONTRIBUTION_ZIP].ToString().Equals(string.Empty))
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString()))
                 {
-                    if (str.LengthInTextElements <= 52)
+                    if (contributionAddr.LengthInTextElements <= 52)
                     {
                         CONTRIBUTION_ADDR1 = paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString();
                     }
                     else
                     {
-                        CONTRIBUTION_ADDR1 = str.SubstringByTextElements(0, 52);
-                        CONTRIBUTION_ADDR2 = str.SubstringByTextElements(52);
+                        CONTRIBUTION_ADDR1 = contributionAddr.SubstringByTextElements(0, 52);
+                        CONTRIBUTION_ADDR2 = contributionAddr.SubstringByTextElements(52);
                     }
                 }
             }
@@ -53,14 +54,14 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString()))
                 {
-                    if (str.LengthInTextElements <= 42)
+                    if (contributionAddr.LengthInTextElements <= 42)
                     {
                         CONTRIBUTION_ADDR1 = paramHash[PTBA0101.ITEM_CONTRIBUTION_ADDR].ToString();
                     }
                     else
                     {
-                        CONTRIBUTION_ADDR1 = str.SubstringByTextElements(0, 42);
-                        CONTRIBUTION_ADDR2 = str.SubstringByTextElements(42);
+                        CONTRIBUTION_ADDR1 = contributionAddr.SubstringByTextElements(0, 42);
+                        CONTRIBUTION_ADDR2 = contributionAddr.SubstringByTextElements(42);
                     }
                 }
             }
@@ -69,26 +70,26 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             string OWNER_ADDR1 = string.Empty;
             string OWNER_ADDR2 = string.Empty;
             string OWNER_ADDR3 = string.Empty;
-            StringInfo str3 = new StringInfo(paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString());
+            StringInfo ownerAddr = new StringInfo(paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString());
 
             if (!paramHash[PTBA0101.ITEM_OWNER_ZIP].ToString().Equals(string.Empty))
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString()))
                 {
-                    if (str3.LengthInTextElements <= 38)
+                    if (ownerAddr.LengthInTextElements <= 38)
                     {
                         OWNER_ADDR1 = paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString();
                     }
-                    else if (str3.LengthInTextElements <= 76)
+                    else if (ownerAddr.LengthInTextElements <= 76)
                     {
-                        OWNER_ADDR1 = str3.SubstringByTextElements(0, 38);
-                        OWNER_ADDR2 = str3.SubstringByTextElements(38);
+                        OWNER_ADDR1 = ownerAddr.SubstringByTextElements(0, 38);
+                        OWNER_ADDR2 = ownerAddr.SubstringByTextElements(38);
                     }
                     else
                     {
-                        OWNER_ADDR1 = str3.SubstringByTextElements(0, 38);
-                        OWNER_ADDR2 = str3.SubstringByTextElements(38, 38);
-                        OWNER_ADDR3 = str3.SubstringByTextElements(76);
+                        OWNER_ADDR1 = ownerAddr.SubstringByTextElements(0, 38);
+                        OWNER_ADDR2 = ownerAddr.SubstringByTextElements(38, 38);
+                        OWNER_ADDR3 = ownerAddr.SubstringByTextElements(76);
                     }
                 }
             }
@@ -96,20 +97,20 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString()))
                 {
-                    if (str3.LengthInTextElements <= 28)
+                    if (ownerAddr.LengthInTextElements <= 28)
                     {
                         OWNER_ADDR1 = paramHash[PTBA0101.ITEM_OWNER_ADDR].ToString();
                     }
-                    else if (str3.LengthInTextElements <= 66)
+                    else if (ownerAddr.LengthInTextElements <= 66)
                     {
-                        OWNER_ADDR1 = str3.SubstringByTextElements(0, 28);
-                        OWNER_ADDR2 = str3.SubstringByTextElements(28);
+                        OWNER_ADDR1 = ownerAddr.SubstringByTextElements(0, 28);
+                        OWNER_ADDR2 = ownerAddr.SubstringByTextElements(28);
                     }
                     else
                     {
-                        OWNER_ADDR1 = str3.SubstringByTextElements(0, 28);
-                        OWNER_ADDR2 = str3.SubstringByTextElements(28, 38);
-                        OWNER_ADDR3 = str3.SubstringByTextElements(66);
+                        OWNER_ADDR1 = ownerAddr.SubstringByTextElements(0, 28);
+                        OWNER_ADDR2 = ownerAddr.SubstringByTextElements(28, 38);
+                        OWNER_ADDR3 = ownerAddr.SubstringByTextElements(66);
                     }
                 }
             }
@@ -118,26 +119,26 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             string USER_ADDR1 = string.Empty;
             string USER_ADDR2 = string.Empty;
             string USER_ADDR3 = string.Empty;
-            StringInfo str4 = new StringInfo(paramHash[PTBA0101.ITEM_USER_ADDR].ToString());
+            StringInfo userAddr = new StringInfo(paramHash[PTBA0101.ITEM_USER_ADDR].ToString());
 
             if (!paramHash[PTBA0101.ITEM_USER_ZIP].ToString().Equals(string.Empty))
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_USER_ADDR].ToString()))
                 {
-                    if (str4.LengthInTextElements <= 38)
+                    if (userAddr.LengthInTextElements <= 38)
                     {
                         USER_ADDR1 = paramHash[PTBA0101.ITEM_USER_ADDR].ToString();
                     }
-                    else if (str4.LengthInTextElements <= 76)
+                    else if (userAddr.LengthInTextElements <= 76)
                     {
-                        USER_ADDR1 = str4.SubstringByTextElements(0, 38);
-                        USER_ADDR2 = str4.SubstringByTextElements(38);
+                        USER_ADDR1 = userAddr.SubstringByTextElements(0, 38);
+                        USER_ADDR2 = userAddr.SubstringByTextElements(38);
                     }
                     else
                     {
-                        USER_ADDR1 = str4.SubstringByTextElements(0, 38);
-                        USER_ADDR2 = str4.SubstringByTextElements(38, 38);
-                        USER_ADDR3 = str4.SubstringByTextElements(76);
+                        USER_ADDR1 = userAddr.SubstringByTextElements(0, 38);
+                        USER_ADDR2 = userAddr.SubstringByTextElements(38, 38);
+                        USER_ADDR3 = userAddr.SubstringByTextElements(76);
                     }
                 }
             }
@@ -145,20 +146,20 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             {
                 if (!string.Empty.Equals(paramHash[PTBA0101.ITEM_USER_ADDR].ToString()))
                 {
-                    if (str4.LengthInTextElements <= 28)
+                    if (userAddr.LengthInTextElements <= 28)
                     {
                         USER_ADDR1 = paramHash[PTBA0101.ITEM_USER_ADDR].ToString();
                     }
-                    else if (str4.LengthInTextElements <= 66)
+                    else if (userAddr.LengthInTextElements <= 66)
                     {
-                        USER_ADDR1 = str4.SubstringByTextElements(0, 28);
-                        USER_ADDR2 = str4.SubstringByTextElements(28);
+                        USER_ADDR1 = userAddr.SubstringByTextElements(0, 28);
+                        USER_ADDR2 = userAddr.SubstringByTextElements(28);
                     }
                     else
                     {
-                        USER_ADDR1 = str4.SubstringByTextElements(0, 28);
-                        USER_ADDR2 = str4.SubstringByTextElements(28, 38);
-                        USER_ADDR3 = str4.SubstringByTextElements(66);
+                        USER_ADDR1 = userAddr.SubstringByTextElements(0, 28);
+                        USER_ADDR2 = userAddr.SubstringByTextElements(28, 38);
+                        USER_ADDR3 = userAddr.SubstringByTextElements(66);
                     }
                 }
             }
@@ -175,24 +176,24 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             PrintUtil.SetParams(cnForm, PTBA0101.ITEM_PSIZE_DIV, "" + paramHash[PTBA0101.ITEM_PSIZE_DIV]);
 
             //対象物の呼び名
-            PrintUtil.SetParams(cnForm, PTBA0101.ITEM_PKIND_DIV, paramHash[PTBA0101.ITEM_PKIND_DIV].ToString().PadLeft(2, '0') ?? "");
+            PrintUtil.SetParams(cnForm, PTBA0101.ITEM_PKIND_DIV, paramHash[PTBA0101.ITEM_PKIND_DIV].ToString().PadLeft(2, '0'));
 
             //車体番号
             PrintUtil.SetParams(cnForm, PTBA0101.ITEM_CHASSIS_NO, "" + paramHash[PTBA0101.ITEM_CHASSIS_NO]);
 
             //理由
-            if ((("" + paramHash[PTBA0101.ITEM_EXCUSE]).Equals("1")))
+            if (("" + paramHash[PTBA0101.ITEM_EXCUSE]).Equals(CodeConst.CA014_DAMAGE))
             {
-                APPLYringFontType = "EXCUSE_DAMAGE";
+                excuseObjectName = "EXCUSE_DAMAGE";
             }
-            else if (("" + paramHash[PTBA0101.ITEM_EXCUSE]).Equals("2"))
+            else if (("" + paramHash[PTBA0101.ITEM_EXCUSE]).Equals(CodeConst.CA014_STAIN))
             {
-                APPLYringFontType = "EXCUSE_DIRT";
+                excuseObjectName = "EXCUSE_DIRT";
             }
 
-            if (!(APPLYringFontType.Equals(string.Empty)))
+            if (!(excuseObjectName.Equals(string.Empty)))
             {
-                cnForm.CnObjects.get_Items(APPLYringFontType).Visible = true;
+                cnForm.CnObjects.get_Items(excuseObjectName).Visible = true;
             }
 
             //寄附金
@@ -227,9 +228,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
             PrintUtil.SetParams(cnForm, PTBA0101.ITEM_CONTRIBUTION_NO, "" + paramHash[PTBA0101.ITEM_CONTRIBUTION_NO]);
            
             //QR CODE
-            String str1 = "" + paramHash[PTBA0101.ITEM_QR_CODE];
-            String str2 = Convert.ToBase64String(CryptoUtil.EncryptAesEcb(QR_SECRET_KEY, str1.Substring(6)));
-            PrintUtil.SetParams(cnForm, PTBA0101.ITEM_QR_CODE, str1.Substring(0, 6) + str2);
+            String qrCode = "" + paramHash[PTBA0101.ITEM_QR_CODE];
+            String encryptedQrCode = Convert.ToBase64String(CryptoUtil.EncryptAesEcb(QR_SECRET_KEY, qrCode.Substring(6)));
+            PrintUtil.SetParams(cnForm, PTBA0101.ITEM_QR_CODE, qrCode.Substring(0, 6) + encryptedQrCode);
 
             if (paramHash.ContainsKey(PTBA0101.ITEM_QR_CODE2))
             {

@@ -568,22 +568,22 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 && !string.Empty.Equals(strContribution))
             {
                 // リソースから各値を取得
-                int intContribution = int.Parse(Resources.CONTRIBUTION_MAX);
+                int intContributionMax = int.Parse(Resources.CONTRIBUTION_MAX);
                 // The maximum, minimum and unit come from resource strings and are parsed on every
                 // call. A non-numeric resource throws FormatException, and a unit of 0 would make
                 // the modulo below throw DivideByZeroException.
-                int intContributionCommon = int.Parse(Resources.CONTRIBUTION_MIN);
+                int intContributionMin = int.Parse(Resources.CONTRIBUTION_MIN);
                 // Worked example for the checks below: with a unit of 1000, an amount of 2500
                 // fails with "21" while 3000 passes, as long as 3000 is between the minimum and
                 // the maximum.
                 int intContributionUnit = int.Parse(Resources.CONTRIBUTION_UNIT);
 
                 // 寄付額の範囲・単位チェック
-                if (int.Parse(strContribution) > intContribution)
+                if (int.Parse(strContribution) > intContributionMax)
                 {
                     strErrMsg = "19"; // 寄付額が上限を超えていること
                 }
-                else if (int.Parse(strContribution) < intContributionCommon)
+                else if (int.Parse(strContribution) < intContributionMin)
                 {
                     strErrMsg = "20"; // 寄付額が下限未満であること
                 }
@@ -1467,10 +1467,10 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
         /// <param name="strPtypeDivCode">
         /// 標板の区分
         /// </param>
-        /// <param name="ojbApplydiv">
+        /// <param name="objApplyDiv">
         /// 申請の種類
         /// </param>
-        internal bool CheckReason(object objReason, string strPtypeDivCode,object ojbApplydiv)
+        internal bool CheckReason(object objReason, string strPtypeDivCode,object objApplyDiv)
         {
             try
             {
@@ -1485,9 +1485,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
 
                 #endregion
                 // The reason is checked only when the application kind maps to code "1". For other
-                // kinds it is ignored and true is returned even when it is empty. ojbApplydiv must
+                // kinds it is ignored and true is returned even when it is empty. objApplyDiv must
                 // not be null, or ToString throws.
-                if (CodeUtil.GetCode("CZ289", ojbApplydiv.ToString().Trim()).Equals("1"))
+                if (CodeUtil.GetCode("CZ289", objApplyDiv.ToString().Trim()).Equals("1"))
                 {
                     if (objReason == null | (objReason != null && objReason.ToString().Equals(string.Empty)))
                     {

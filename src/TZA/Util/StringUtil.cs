@@ -33,13 +33,13 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
         /// 正規表現一致処理（抽出対象に対して複数一致がある場合）
         /// </summary>
         /// <param name="o">検索対象オブジェクト</param>
-        /// <param name="paturn">パターン</param>
+        /// <param name="pattern">パターン</param>
         /// <returns>一致文字列</returns>
-        public static string[] RegExMatcherMulti(object o, string paturn)
+        public static string[] RegExMatcherMulti(object o, string pattern)
         {
             // Matches do not overlap and come back in order. Input with no match returns an empty
             // array.
-            Regex r = new Regex(paturn);
+            Regex r = new Regex(pattern);
             MatchCollection m = r.Matches(o + "");
             string[] s = new string[m.Count];
             for (int i = 0; i < s.Length; i++)
