@@ -194,12 +194,12 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 Cursor.Current = Cursors.WaitCursor;
 
                 //「承諾」を押したあとは、この画面を閉じる
-                if (clsBizGTBA0202.Mode.Equals("OutPut"))
+                if (clsBizGTBA0202.Mode.Equals(Const.C_MODE_OUTPUT))
                 {
                     lblTitle.Focus();
                     UnLoad();
                 }
-                else if (clsBizGTBA0202.Mode.Equals("Print"))
+                else if (clsBizGTBA0202.Mode.Equals(Const.C_MODE_PRINT))
                 {
                     try
                     {
@@ -572,7 +572,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             // ハッシュテーブルの配列
             Hashtable[] paramToPDF = new Hashtable[clsBizGTBA0202.RedeliverApplGTBA0202.AryRedeliverApplList.Count];
 
-            string qrSpecInformationDivision = string.Empty; // ２次元コード申請時連番
+            string qrApplSerialNo = string.Empty; // ２次元コード申請時連番
 
             for (int i = 0; i < clsBizGTBA0202.RedeliverApplGTBA0202.AryRedeliverApplList.Count; i++)
             {
@@ -580,12 +580,11 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 
                 paramToPDF[i].Add("SHEET_ID", "PABA0101");
 
-                Hashtable nowHashtable = new Hashtable();
-                nowHashtable = (Hashtable)clsBizGTBA0202.RedeliverApplGTBA0202.AryRedeliverApplList[i];
+                Hashtable nowHashtable = (Hashtable)clsBizGTBA0202.RedeliverApplGTBA0202.AryRedeliverApplList[i];
 
                 // Reset for every row so a serial built for an earlier application never leaks
                 // into the code of one without a contribution.
-                qrSpecInformationDivision = string.Empty;
+                qrApplSerialNo = string.Empty;
 
                 //申請種類
                 paramToPDF[i].Add("APPL_KIND_DIV", nowHashtable["APPL_KIND_DIV"].ToString());
@@ -594,18 +593,14 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 // 引数１：ナンバープレートサイズ区分(CZ072)
                 // 引数２：地位置区分(CZ021)
 
-                string plateSizeDiv = string.Empty;
                 // Both inputs are converted through their code tables first, because
                 // GetPlateSizeDivCZ014 matches only the codes "1" to "3".
-                plateSizeDiv = GetPlateSizeDivCZ014(
+                string plateSizeDiv = GetPlateSizeDivCZ014(
                     CodeUtil.GetCode("CZ072", nowHashtable["PLATESIZE"].ToString()),
                     CodeUtil.GetCode("CZ021", nowHashtable["PLATEINPOSIDIV"].ToString()));
 
                 // ナンバー（表示用文字列）
-                string strPlateNo = string.Empty;
-
-                // ナンバー
-                strPlateNo = ConvertUtil.ConvertPlateNo(
+                string strPlateNo = ConvertUtil.ConvertPlateNo(
                                 nowHashtable["PLATEPLACENAME"].ToString(),
                                 nowHashtable["GROUPNO"].ToString(),
                                 nowHashtable["KANACHAR"].ToString(),
@@ -656,12 +651,12 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                     // chassis "5" it is "140509123005". It is only produced when a contribution
                     // amount or certificate number is present, otherwise it stays empty and the
                     // main code carries an empty field.
-                    qrSpecInformationDivision = DateTime.Now.ToString(@"HHmmssfff") + ("000" + nowHashtable["CHASSISNO"]).Substring(nowHashtable["CHASSISNO"].ToString().Length);
+                    qrApplSerialNo = DateTime.Now.ToString(@"HHmmssfff") + ("000" + nowHashtable["CHASSISNO"]).Substring(nowHashtable["CHASSISNO"].ToString().Length);
 
                     // QRコードの設定(寄贈書控)
                     // C11/3/申請時連番/寄贈先等名称/郵便番号/寄贈先等住所/区分/寄贈書記番号
                     paramToPDF[i].Add("QR_CODE2", "C11/3/"
-                                                  + qrSpecInformationDivision
+                                                  + qrApplSerialNo
                                                   + "/" + nowHashtable["CONTRIBUTION_NAME"]
                                                   + "/" + nowHashtable["CONTRIBUTION_ZIP"]
                                                   + "/" + nowHashtable["CONTRIBUTION_ADDR"]
@@ -777,7 +772,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                                              //負担金
                                              + nowHashtable["CONTRIBUTION"] + "/"
                                              //２次元コード申請時連番
-                                             + qrSpecInformationDivision + "/"
+                                             + qrApplSerialNo + "/"
                                              //申請種類
                                              + nowHashtable["APPL_KIND_DIV"] + "/"
                                              //販売店コード

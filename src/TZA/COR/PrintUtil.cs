@@ -77,14 +77,14 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
                 for (int i = 0; i < pd.Length; i++)
                 {
 
-                    IDictionary param = new Hashtable();
+                    Hashtable param = new Hashtable();
                     for (int j = 0; j < pd[i].PageData.Param.Length; j++)
                     {
                         param.Add(pd[i].PageData.Param[j].Key, pd[i].PageData.Param[j].Value);
 
                     }
 
-                    SetPrintData(pd[i].CnForm, (Hashtable)param);
+                    SetPrintData(pd[i].CnForm, param);
 
                     cnDraw.CnPrinters.Item(cnJob.PrinterName).DefaultSource = tray;
                     if (duplex.Equals(Duplex.Horizontal))
@@ -226,10 +226,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR
 		{
             Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, key + "=" + val);
             Console.WriteLine(key + "=" + val);
-            IField obj = (IField)(cnForm.CnObjects.get_Items(key));
-			object omitData = val;
+            IField field = (IField)(cnForm.CnObjects.get_Items(key));
 
-            SetFieldData(cnForm, obj, omitData);
+            SetFieldData(cnForm, field, val);
 		}
 
         /// <summary>

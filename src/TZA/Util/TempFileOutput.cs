@@ -122,14 +122,14 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
 
                 // Row 0 is indexed by C_HEADER_SHEETID only because that constant is 0. The header
                 // row has 4 fields and each data row has 29.
-                OutputList[(int)TempFileItem.C_HEADER_SHEETID] = new string[C_TEMPFILE_HEADER_MAXITEMCOUNT];
+                OutputList[TempFileItem.C_HEADER_SHEETID] = new string[C_TEMPFILE_HEADER_MAXITEMCOUNT];
                 // 固定シートID(B12)
-                OutputList[(int)TempFileItem.C_HEADER_SHEETID].SetValue("B12", (int)TempFileItem.C_HEADER_SHEETID); //固定シートID(B12)
-                OutputList[(int)TempFileItem.C_HEADER_SHEETID].SetValue("3", (int)TempFileItem.C_HEADER_VERSION); //書式ID(3) →(TempFileItem.C_HEADER_VERSION) = "3"
-                OutputList[(int)TempFileItem.C_HEADER_SHEETID].SetValue(strDealerCD, (int)TempFileItem.C_HEADER_DEALERCD); //販売店コード
+                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue("B12", TempFileItem.C_HEADER_SHEETID); //固定シートID(B12)
+                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(Const.C_HEADER_VERSION, TempFileItem.C_HEADER_VERSION); //書式ID(3)
+                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(strDealerCD, TempFileItem.C_HEADER_DEALERCD); //販売店コード
                 // The count field equals the number of data rows that follow, so the two must stay
                 // in step.
-                OutputList[(int)TempFileItem.C_HEADER_SHEETID].SetValue(RedeliverApplList.Count.ToString(), (int)TempFileItem.C_HEADER_COUNT); //件数
+                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(RedeliverApplList.Count.ToString(), TempFileItem.C_HEADER_COUNT); //件数
 
                 //出力配列取得（ヘッダ行以降）
                 int RecordCount = 1;
@@ -141,37 +141,37 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     OutputList[RecordCount] = new String[C_TEMPFILE_DATA_MAXITEMCOUNT];
 
                     // NO is 1-based and equals the row index in the output.
-                    OutputList[RecordCount].SetValue(RecordCount.ToString(), (int)TempFileItem.C_DATA_NO); //NO
-                    OutputList[RecordCount].SetValue(h["APPL_KIND_DIV"].ToString(), (int)TempFileItem.C_DATA_APPLY); //申請刷別区分(0：新規交付1：再交付2：変更3：記録事項変更)
-                    OutputList[RecordCount].SetValue(h["CHASSISNO"].ToString(), (int)TempFileItem.C_DATA_CHASSIS_NO); //車台番号
-                    OutputList[RecordCount].SetValue(h["PLATEPLACENAME"].ToString(), (int)TempFileItem.C_DATA_PLATE_PLACE_NAME); //登録地名
-                    OutputList[RecordCount].SetValue(h["GROUPNO"].ToString(), (int)TempFileItem.C_DATA_GROUP_NO); //分類番号
-                    OutputList[RecordCount].SetValue(h["KANACHAR"].ToString(), (int)TempFileItem.C_DATA_KANA_CHAR); //かな文字
-                    OutputList[RecordCount].SetValue(h["SERIALSPECNO"].ToString(), (int)TempFileItem.C_DATA_SERIAL_SPEC_NO); //一連指定番号
-                    OutputList[RecordCount].SetValue(h["PTYPE"].ToString(), (int)TempFileItem.C_DATA_PTYPE_DIV); //Ａ／の別
+                    OutputList[RecordCount].SetValue(RecordCount.ToString(), TempFileItem.C_DATA_NO); //NO
+                    OutputList[RecordCount].SetValue(h["APPL_KIND_DIV"].ToString(), TempFileItem.C_DATA_APPLY); //申請刷別区分(0：新規交付1：再交付2：変更3：記録事項変更)
+                    OutputList[RecordCount].SetValue(h["CHASSISNO"].ToString(), TempFileItem.C_DATA_CHASSIS_NO); //車台番号
+                    OutputList[RecordCount].SetValue(h["PLATEPLACENAME"].ToString(), TempFileItem.C_DATA_PLATE_PLACE_NAME); //登録地名
+                    OutputList[RecordCount].SetValue(h["GROUPNO"].ToString(), TempFileItem.C_DATA_GROUP_NO); //分類番号
+                    OutputList[RecordCount].SetValue(h["KANACHAR"].ToString(), TempFileItem.C_DATA_KANA_CHAR); //かな文字
+                    OutputList[RecordCount].SetValue(h["SERIALSPECNO"].ToString(), TempFileItem.C_DATA_SERIAL_SPEC_NO); //一連指定番号
+                    OutputList[RecordCount].SetValue(h["PTYPE"].ToString(), TempFileItem.C_DATA_PTYPE_DIV); //Ａ／の別
                     // Coded fields are converted through CodeUtil.GetCode with their code-table
                     // IDs before being written.
-                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ021", h["PLATEINPOSIDIV"].ToString()), (int)TempFileItem.C_DATA_PLATE_INSTPOSI_DIV); //ディーラーオプション取付位置
-                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ010", h["PKIND"].ToString()), (int)TempFileItem.C_DATA_PKIND_DIV); //自動車種別
-                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ072", h["PLATESIZE"].ToString()), (int)TempFileItem.C_DATA_PLATE_SIZE_DIV); //用途区分
-                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CA014", h["REASON"].ToString()), (int)TempFileItem.C_DATA_REASON); //再交付（変更）事由
-                    OutputList[RecordCount].SetValue(h["OWNERCODE"].ToString(), (int)TempFileItem.C_DATA_OWNER_CODE); //所有者コード１
-                    OutputList[RecordCount].SetValue(h["OWNERNAME"].ToString(), (int)TempFileItem.C_DATA_OWNER_NAME); //所有者名称１
-                    OutputList[RecordCount].SetValue(h["OWNERZIP"].ToString(), (int)TempFileItem.C_DATA_OWNER_ZIP); //所有者郵便番号１
-                    OutputList[RecordCount].SetValue(h["OWNERADDR"].ToString(), (int)TempFileItem.C_DATA_OWNER_ADDR); //所有者住所１
-                    OutputList[RecordCount].SetValue(h["USERNAME"].ToString(), (int)TempFileItem.C_DATA_USER_NAME); //使用者名称１
-                    OutputList[RecordCount].SetValue(h["USERZIP"].ToString(), (int)TempFileItem.C_DATA_USER_ZIP); //使用者郵便番号１
-                    OutputList[RecordCount].SetValue(h["USERADDR"].ToString(), (int)TempFileItem.C_DATA_USER_ADDR); //使用者住所１
-                    OutputList[RecordCount].SetValue(h["APPLIER_NAME"].ToString(), (int)TempFileItem.C_DATA_APPL_NAME); //申請書記入者氏名
-                    OutputList[RecordCount].SetValue(h["APPLIER_TEL"].ToString(), (int)TempFileItem.C_DATA_CONTACT_TELNO); //申請書記入者電話番号
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION); //寄付金額
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_GROUP_DIV"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION_GROUP_DIV); //寄付先区分
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_NAME"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION_NAME); //法人団体名称
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_ZIP"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION_ZIP); //郵便番号
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_ADDR"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION_ADDR); //住所
-                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_CERTIFICATE_NO"].ToString(), (int)TempFileItem.C_DATA_CONTRIBUTION_NO); //認定番号
-                    OutputList[RecordCount].SetValue(h["USEPOSITIONBASES"].ToString(), (int)TempFileItem.C_DATA_USEPOSITIONBASES); //車台位置基準点
-                    OutputList[RecordCount].SetValue(h["MAIL_ADDRESS"].ToString(), (int)TempFileItem.C_DATA_MAIL_ADDRESS); //メールアドレス
+                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ021", h["PLATEINPOSIDIV"].ToString()), TempFileItem.C_DATA_PLATE_INSTPOSI_DIV); //ディーラーオプション取付位置
+                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ010", h["PKIND"].ToString()), TempFileItem.C_DATA_PKIND_DIV); //自動車種別
+                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CZ072", h["PLATESIZE"].ToString()), TempFileItem.C_DATA_PLATE_SIZE_DIV); //用途区分
+                    OutputList[RecordCount].SetValue(CodeUtil.GetCode("CA014", h["REASON"].ToString()), TempFileItem.C_DATA_REASON); //再交付（変更）事由
+                    OutputList[RecordCount].SetValue(h["OWNERCODE"].ToString(), TempFileItem.C_DATA_OWNER_CODE); //所有者コード１
+                    OutputList[RecordCount].SetValue(h["OWNERNAME"].ToString(), TempFileItem.C_DATA_OWNER_NAME); //所有者名称１
+                    OutputList[RecordCount].SetValue(h["OWNERZIP"].ToString(), TempFileItem.C_DATA_OWNER_ZIP); //所有者郵便番号１
+                    OutputList[RecordCount].SetValue(h["OWNERADDR"].ToString(), TempFileItem.C_DATA_OWNER_ADDR); //所有者住所１
+                    OutputList[RecordCount].SetValue(h["USERNAME"].ToString(), TempFileItem.C_DATA_USER_NAME); //使用者名称１
+                    OutputList[RecordCount].SetValue(h["USERZIP"].ToString(), TempFileItem.C_DATA_USER_ZIP); //使用者郵便番号１
+                    OutputList[RecordCount].SetValue(h["USERADDR"].ToString(), TempFileItem.C_DATA_USER_ADDR); //使用者住所１
+                    OutputList[RecordCount].SetValue(h["APPLIER_NAME"].ToString(), TempFileItem.C_DATA_APPL_NAME); //申請書記入者氏名
+                    OutputList[RecordCount].SetValue(h["APPLIER_TEL"].ToString(), TempFileItem.C_DATA_CONTACT_TELNO); //申請書記入者電話番号
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION"].ToString(), TempFileItem.C_DATA_CONTRIBUTION); //寄付金額
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_GROUP_DIV"].ToString(), TempFileItem.C_DATA_CONTRIBUTION_GROUP_DIV); //寄付先区分
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_NAME"].ToString(), TempFileItem.C_DATA_CONTRIBUTION_NAME); //法人団体名称
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_ZIP"].ToString(), TempFileItem.C_DATA_CONTRIBUTION_ZIP); //郵便番号
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_ADDR"].ToString(), TempFileItem.C_DATA_CONTRIBUTION_ADDR); //住所
+                    OutputList[RecordCount].SetValue(h["CONTRIBUTION_CERTIFICATE_NO"].ToString(), TempFileItem.C_DATA_CONTRIBUTION_NO); //認定番号
+                    OutputList[RecordCount].SetValue(h["USEPOSITIONBASES"].ToString(), TempFileItem.C_DATA_USEPOSITIONBASES); //車台位置基準点
+                    OutputList[RecordCount].SetValue(h["MAIL_ADDRESS"].ToString(), TempFileItem.C_DATA_MAIL_ADDRESS); //メールアドレス
                     RecordCount++;
                 }
 
@@ -190,12 +190,10 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 }
 
                 // ファイルにデータ書き込み
-                Int32 i = 0;
-
                 // 一次データ書込
                 using (StreamWriter sw = new StreamWriter(fullPathFileName, false, enc))
                 {
-                    for (i = 0; i < OutputList.Length; i++)
+                    for (int i = 0; i < OutputList.Length; i++)
                     {
                         //[""]の付加は考慮対象外
                         sw.WriteLine(string.Join(",", OutputList[i]));
