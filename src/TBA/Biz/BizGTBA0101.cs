@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using System.Windows.Forms;
@@ -83,7 +84,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
                 int intExtensionIndex = strReadFileName.LastIndexOf(".");
                 strReadFileExtension = intExtensionIndex >= 0 ? strReadFileName.Substring(intExtensionIndex) : string.Empty;
-                if (!strReadFileExtension.Equals(".csv") & !strReadFileExtension.Equals(".enc"))
+                if (!strReadFileExtension.Equals(Const.C_EXTENSION_CSV) & !strReadFileExtension.Equals(Const.C_EXTENSION_ENC))
                 {
                     MsgUtil.MsgSelect("ML001E", "ファイル拡張子");
                     return false;
@@ -206,7 +207,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                 {
                     strReadFileExtension = strReadFileName.Substring(strReadFileName.LastIndexOf("."));
                 }
-                if (strReadFileExtension.Equals(".csv"))
+                if (strReadFileExtension.Equals(Const.C_EXTENSION_CSV))
                 {
                     //対象先ファイルのパスを取得
                     strReadFile = Directory.GetFiles(strFileDirectory, strReadFileName, SearchOption.TopDirectoryOnly);
@@ -227,7 +228,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     //昇順に並びかえる
                     Array.Sort(strReadFile);
 
-                    if (!strReadFileExtension.Equals(".csv"))
+                    if (!strReadFileExtension.Equals(Const.C_EXTENSION_CSV))
                     {
                         //後処理で使用するのでstrTargetFilepathは格納しておく
                         strTargetFilepath = new string[intReadFileCount];
@@ -274,22 +275,22 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         if (booBlReadFileFlg)
                         {
                             string decfilefullpath = null;
-                            if (strReadFileExtension.Equals(".csv"))
+                            if (strReadFileExtension.Equals(Const.C_EXTENSION_CSV))
                             {
                                 decfilefullpath = decfilepath + strFileName;
                             }
                             else
                             {
-                                strDecFileName = strFileName.Replace(".enc", ".csv");
+                                strDecFileName = strFileName.Replace(Const.C_EXTENSION_ENC, Const.C_EXTENSION_CSV);
                                 decfilefullpath = decfilepath + strDecFileName;
 
                                 if (File.Exists(decfilefullpath))
                                 {
-                                    if (!Directory.Exists(Application.StartupPath + "\\tmp\\"))
+                                    if (!Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY))
                                     {
-                                        Directory.CreateDirectory(Application.StartupPath + "\\tmp\\");
+                                        Directory.CreateDirectory(Application.StartupPath + Const.C_WORK_FILEDIRECTORY);
                                     }
-                                    decfilefullpath = Application.StartupPath + "\\tmp\\" + strDecFileName;
+                                    decfilefullpath = Application.StartupPath + Const.C_WORK_FILEDIRECTORY + strDecFileName;
                                 }
 
                                 if (!CryptoUtil.DecriptAesEcb("YOUR_16_BYTE_KEY", filepath, decfilefullpath))
@@ -347,7 +348,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     //ファイル読込
                     Logger.Debug(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "ファイル読込", string.Empty);
 
-                    if (!strdChohyoId.Equals("B12"))
+                    if (!strdChohyoId.Equals(CodeConst.CA006_REDELIVER_APPL_FORM_TOOL))
                     {
                         strErrMsgTotal = MsgUtil.GetMessageString("ML001E", "帳票ID");
                         errFlg = true;
@@ -355,7 +356,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     
                    
 
-                    if (!strVersion.Equals("3"))
+                    if (!strVersion.Equals(Const.C_HEADER_VERSION))
                     {
                         if (strErrMsgTotal.Equals(string.Empty))
                         {
@@ -403,7 +404,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
 
                             }
-                            else if (!int.TryParse(strdCardSum, out int intCardSum) || intCardSum < 1 | intCardSum > 1000)
+                            else if (!int.TryParse(strdCardSum, out int intCardSum) || intCardSum < 1 | intCardSum > Const.C_REDELIVERAPPLDATAGRID_MAXROWS)
                             {
                                 if (strErrMsgTotal.Equals(string.Empty))
                                 {
@@ -530,7 +531,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             strErrMsg = MsgUtil.GetMessageString("ML001E", "レコード番号");
                             errFlg = true;
                         }
-                        else if (!int.TryParse(strNo, out int intNo) || intNo < 1 | intNo > 1000)
+                        else if (!int.TryParse(strNo, out int intNo) || intNo < 1 | intNo > Const.C_REDELIVERAPPLDATAGRID_MAXROWS)
                         {
                             strErrMsg = MsgUtil.GetMessageString("ML001E", "レコード番号");
                             errFlg = true;
@@ -663,7 +664,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                                 booBlFormatFlgData = true;
                             }
-                            else if (strPlateplaceName.IndexOf('　') >= 0)
+                            else if (strPlateplaceName.IndexOf(Const.C_2BYTESPACE) >= 0)
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -676,7 +677,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                                 booBlFormatFlgData = true;
                             }
-                            else if (strPtype.Equals("1") & (strPlateplaceName.Equals("茨城") | strPlateplaceName.Equals("埼玉")))
+                            else if (strPtype.Equals("1") & (strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME1) | strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME2)))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -689,7 +690,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                                 booBlFormatFlgData = true;
                             }
-                            else if (strPlateplaceName.Equals("愛媛旧"))
+                            else if (strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME3))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -819,7 +820,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     errFlg = true;
                                     booBlFormatFlgData = true;
                                 }
-                                else if ("あいうえかきくけこさすせそたちつてとなにぬねのはひふほまみむめもやゆよらりるれろわをＡＢＥＨＫＭＹ".IndexOf(strQana) < 0)
+                                else if (Const.C_KANACHAR_PERMIT.IndexOf(strQana) < 0)
                                 {
                                     if (strErrMsg.Equals(string.Empty))
                                     {
@@ -1300,7 +1301,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                        else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1367,7 +1368,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             errFlg = true;
 
                         }
-                        else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                        else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1418,7 +1419,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                        else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1486,7 +1487,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             errFlg = true;
 
                         }
-                        else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                        else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1537,7 +1538,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                        else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1682,7 +1683,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 }
                                 errFlg = true;
                             }
-                            else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                            else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1751,7 +1752,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 }
                                 errFlg = true;
                             }
-                            else if (si.SubstringByTextElements(0, 1).Equals(('\u3000').ToString()))
+                            else if (si.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1885,21 +1886,20 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         {
                             
                             string strContributionDiv = string.Empty;
-                            if (strApplyDiv.Equals("1"))
+                            if (strApplyDiv.Equals(CodeConst.CZ289_REDELIVER))
                             {
-                                strContributionDiv = "3";
+                                strContributionDiv = CodeConst.CZ292_REDELIVER;
                             }
                             else
                             {
-                                strContributionDiv = "4";
+                                strContributionDiv = CodeConst.CZ292_EXCHANGE;
                             }
 
                             //寄付金の四項目の関連チェックを追加する
-                            string chkStr = null;
-                            chkStr =  ic.ContributionCheck(strContributionDiv, strPkind, strContribution, strContributionName, strContributionZip, strContributionAddr, strContributionGroupDiv, strContributionCertificateNo);
+                            string chkStr = ic.ContributionCheck(strContributionDiv, strPkind, strContribution, strContributionName, strContributionZip, strContributionAddr, strContributionGroupDiv, strContributionCertificateNo);
                             switch (chkStr)
                             {
-                                case "02":
+                                case CodeConst.CZ296_CONTRIBUTION_REQUIRED_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金（" + intRecordCount + "行目）");
@@ -1910,7 +1910,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "03":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金（" + intRecordCount + "行目）");
@@ -1921,7 +1921,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "05":
+                                case CodeConst.CZ296_CONTRIBUTION_NAME_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の氏名又は名称（" + intRecordCount + "行目）");
@@ -1932,7 +1932,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "06":
+                                case CodeConst.CZ296_CONTRIBUTION_ADDR_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の住所（" + intRecordCount + "行目）");
@@ -1943,7 +1943,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "07":
+                                case CodeConst.CZ296_CONTRIBUTION_GROUP_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付先（" + intRecordCount + "行目）");
@@ -1954,7 +1954,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "09":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_NAME_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の氏名又は名称（" + intRecordCount + "行目）");
@@ -1965,7 +1965,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "10":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_ZIP_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の郵便番号（" + intRecordCount + "行目）");
@@ -1976,7 +1976,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "11":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_ADDR_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の住所（" + intRecordCount + "行目）");
@@ -1987,7 +1987,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "12":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_GROUP_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付先（" + intRecordCount + "行目）");
@@ -1998,7 +1998,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "13":
+                                case CodeConst.CZ296_CONTRIBUTION_NO_ANY_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金受領証明書番号（" + intRecordCount + "行目）");
@@ -2009,7 +2009,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "19":
+                                case CodeConst.CZ296_CONTRIBUTION_MAX_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金（" + intRecordCount + "行目）");
@@ -2020,7 +2020,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "20":
+                                case CodeConst.CZ296_CONTRIBUTION_MIN_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金（" + intRecordCount + "行目）");
@@ -2031,7 +2031,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "21":
+                                case CodeConst.CZ296_CONTRIBUTION_UNIT_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付金（" + intRecordCount + "行目）");
@@ -2042,7 +2042,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "22":
+                                case CodeConst.CZ296_CONTRIBUTION_ANY_NAME_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の氏名又は名称（" + intRecordCount + "行目）");
@@ -2053,7 +2053,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "23":
+                                case CodeConst.CZ296_CONTRIBUTION_ANY_ZIP_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の郵便番号（" + intRecordCount + "行目）");
@@ -2064,7 +2064,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "24":
+                                case CodeConst.CZ296_CONTRIBUTION_ANY_ADDR_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付者の住所（" + intRecordCount + "行目）");
@@ -2075,7 +2075,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "25":
+                                case CodeConst.CZ296_CONTRIBUTION_ANY_GROUP_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付先（" + intRecordCount + "行目）");
@@ -2086,7 +2086,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                     errFlg = true;
                                     break;
-                                case "26":
+                                case CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR:
                                     if (strErrMsg.Equals(string.Empty))
                                     {
                                         strErrMsg = MsgUtil.GetMessageString("ML001E", "寄付先（" + intRecordCount + "行目）");
@@ -2129,7 +2129,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
                         redeliverApplData.Add("PKIND", CodeUtil.GetValue("CZ010", strPkind));
                         redeliverApplData.Add("PLATESIZE", CodeUtil.GetValue("CZ072", strPlatesize));
-                        if (".csv".Equals(strReadFileExtension))
+                        if (Const.C_EXTENSION_CSV.Equals(strReadFileExtension))
                         {
                             if ("1".Equals(strReason))
                             {
@@ -2183,7 +2183,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                 }
                 finally
                 {
-                    if (!strReadFileExtension.Equals(".csv"))
+                    if (!strReadFileExtension.Equals(Const.C_EXTENSION_CSV))
                     {
                         if (strTargetFilepath != null)
                         {
@@ -2198,9 +2198,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                 }
                             }
-                            if (Directory.Exists(Application.StartupPath + "\\tmp\\"))
+                            if (Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY))
                             {
-                                Directory.Delete(Application.StartupPath + "\\tmp\\", true);
+                                Directory.Delete(Application.StartupPath + Const.C_WORK_FILEDIRECTORY, true);
                             }
                         }
                     }

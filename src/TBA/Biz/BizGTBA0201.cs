@@ -620,9 +620,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
             SaveFileDialog sfd = null;
 
             //暗号化される前のファイル名
-            string tmpcsvName = "再交付・交換申請書作成一時保存ファイル_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
+            string tmpcsvName = Const.C_TEMP_FBAB0203_NAME + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + Const.C_EXTENSION_CSV;
             //これが暗号化されて最終的には出力される形になる。
-            string outputName = tmpcsvName.Replace(".csv", ".enc");
+            string outputName = tmpcsvName.Replace(Const.C_EXTENSION_CSV, Const.C_EXTENSION_ENC);
             //一時ファイルと一緒の場所
             string outputFile = Application.StartupPath;
             //出力先が指定されていない場合は、上で決めた箇所に出力する。が、指定されている場合は上書く。

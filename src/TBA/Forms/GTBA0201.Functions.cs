@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using System.Data;
@@ -293,15 +294,15 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 // "3"; any other code selects "4". Both SelectedValue and the CZ010 and CZ288
                 // lookups below assume the combos still hold a selection, which the earlier checks
                 // on those combos establish.
-                if (CodeUtil.GetCode("CZ289", cmbApplyDivName.SelectedValue.ToString().Trim()).Equals("1"))
+                if (CodeUtil.GetCode("CZ289", cmbApplyDivName.SelectedValue.ToString().Trim()).Equals(CodeConst.CZ289_REDELIVER))
                 {
                     // 申請分類=1:交付の場合
-                    strChkControl = "3";
+                    strChkControl = CodeConst.CZ292_REDELIVER;
                 }
                 else
                 {
                     // 申請分類=2:交換の場合
-                    strChkControl = "4";
+                    strChkControl = CodeConst.CZ292_EXCHANGE;
                 }
 
                 // The pieces of the donor postcode are joined before the check, so "123" and
@@ -322,55 +323,55 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 // focused. Any code listed here returns false after showing its message.
                 switch (strMessage)
                 {
-                    case "02":
+                    case CodeConst.CZ296_CONTRIBUTION_REQUIRED_ERROR:
                         MsgUtil.MsgSelect("MA167E", cmbPkindDivName.SelectedItem.ToString());
                         txtContribution.Focus();
                         txtContribution.SelectAll();
                         return false;
-                    case "03":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_ERROR:
                         MsgUtil.MsgSelect("MA166E");
                         txtContribution.Focus();
                         txtContribution.SelectAll();
                         return false;
-                    case "05":
+                    case CodeConst.CZ296_CONTRIBUTION_NAME_ERROR:
                         MsgUtil.MsgSelect("MA168E");
                         txtContributeName.Focus();
                         txtContributeName.SelectAll();
                         return false;
-                    case "06":
+                    case CodeConst.CZ296_CONTRIBUTION_ADDR_ERROR:
                         MsgUtil.MsgSelect("MA168E");
                         txtContributeAddr.Focus();
                         txtContributeAddr.SelectAll();
                         return false;
-                    case "07":
+                    case CodeConst.CZ296_CONTRIBUTION_GROUP_ERROR:
                         MsgUtil.MsgSelect("MA207E");
                         cmbContributionGroupDivName.Focus();
                         return false;
-                    case "09":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_NAME_ERROR:
                         MsgUtil.MsgSelect("MA218E");
                         txtContributeName.Focus();
                         txtContributeName.SelectAll();
                         return false;
-                    case "10":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_ZIP_ERROR:
                         MsgUtil.MsgSelect("MA217E");
                         txtContributeZip1.Focus();
                         txtContributeZip1.SelectAll();
                         return false;
-                    case "11":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_ADDR_ERROR:
                         MsgUtil.MsgSelect("MA217E");
                         txtContributeAddr.Focus();
                         txtContributeAddr.SelectAll();
                         return false;
-                    case "12":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_GROUP_ERROR:
                         MsgUtil.MsgSelect("MA208E");
                         cmbContributionGroupDivName.Focus();
                         return false;
-                    case "13":
+                    case CodeConst.CZ296_CONTRIBUTION_NO_ANY_ERROR:
                         MsgUtil.MsgSelect("MA170E");
                         txtContributionNo.Focus();
                         txtContributionNo.SelectAll();
                         return false;
-                    case "19":
+                    case CodeConst.CZ296_CONTRIBUTION_MAX_ERROR:
                         // The limit is read from resources and formatted with thousands
                         // separators, so a value of 100000 is shown as "100,000". int.Parse throws
                         // if the resource is not an integer, and the outer catch then rethrows.
@@ -378,43 +379,43 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                         txtContribution.Focus();
                         txtContribution.SelectAll();
                         return false;
-                    case "20":
+                    case CodeConst.CZ296_CONTRIBUTION_MIN_ERROR:
                         MsgUtil.MsgSelect("MA213E", string.Format("{0:#,0}", int.Parse(Properties.Resources.CONTRIBUTION_MIN)));
                         txtContribution.Focus();
                         txtContribution.SelectAll();
                         return false;
-                    case "21":
+                    case CodeConst.CZ296_CONTRIBUTION_UNIT_ERROR:
                         MsgUtil.MsgSelect("MA214E", string.Format("{0:#,0}", int.Parse(Properties.Resources.CONTRIBUTION_UNIT)));
                         txtContribution.Focus();
                         txtContribution.SelectAll();
                         return false;
-                    case "22":
+                    case CodeConst.CZ296_CONTRIBUTION_ANY_NAME_ERROR:
                         MsgUtil.MsgSelect("MA221E");
                         txtContributeName.Focus();
                         txtContributeName.SelectAll();
                         return false;
-                    case "23":
+                    case CodeConst.CZ296_CONTRIBUTION_ANY_ZIP_ERROR:
                         MsgUtil.MsgSelect("MA221E");
                         txtContributeZip1.Focus();
                         txtContributeZip1.SelectAll();
                         return false;
-                    case "24":
+                    case CodeConst.CZ296_CONTRIBUTION_ANY_ADDR_ERROR:
                         MsgUtil.MsgSelect("MA221E");
                         txtContributeAddr.Focus();
                         txtContributeAddr.SelectAll();
                         return false;
-                    case "25":
+                    case CodeConst.CZ296_CONTRIBUTION_ANY_GROUP_ERROR:
                         MsgUtil.MsgSelect("MA222E");
                         cmbContributionGroupDivName.Focus();
                         return false;
-                    case "26":
+                    case CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR:
                         MsgUtil.MsgSelect("MA224E", cmbPkindDivName.SelectedItem.ToString(), cmbContributionGroupDivName.SelectedItem.ToString());
                         cmbContributionGroupDivName.Focus();
                         return false;
                 }
                 // Only "01" means the donation is acceptable. Any code not handled above returns
                 // false with no message and no change of focus.
-                if (strMessage.Equals("01"))
+                if (strMessage.Equals(CodeConst.CZ296_NOPROBLEM))
                 {
                     return true;
                 }

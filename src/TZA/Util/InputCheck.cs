@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Properties;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using System.Globalization;
 
@@ -415,11 +416,11 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             Boolean blnHighway = false;
 
             //申請の種類が「1」か「4」で、標板の種類が「E」「G」「I」のいずれかの場合
-            if ((strApplKindDiv.Equals("1") || strApplKindDiv.Equals("4")))
+            if ((strApplKindDiv.Equals(CodeConst.CZ292_CHOOSE) || strApplKindDiv.Equals(CodeConst.CZ292_EXCHANGE)))
             {
-                if (strPkindDiv.Equals("E")
-                    || strPkindDiv.Equals("G")
-                    || strPkindDiv.Equals("I"))
+                if (strPkindDiv.Equals(CodeConst.CZ010_DISTRICT_CO)
+                    || strPkindDiv.Equals(CodeConst.CZ010_FLOWER_CO)
+                    || strPkindDiv.Equals(CodeConst.CZ010_EXPO2025_CO))
                 {
                     blnHighway = true;
                 }
@@ -434,7 +435,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     && string.Empty.Equals(strContributionCertificateNo)
                     && !blnOfficialVehicle)
                 {
-                    strErrMsg = "02"; // 02：どれかの値を指定してください。
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_REQUIRED_ERROR; // 02：どれかの値を指定してください。
                 }
             }
             else
@@ -448,22 +449,22 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     //値がある項目が寄付先名称の場合
                     if (!string.Empty.Equals(strContributionName))
                     {
-                        strErrMsg = "22";
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_ANY_NAME_ERROR;
                     }
                     //値がある項目が郵便番号の場合
                     else if (!string.Empty.Equals(strContributionZip))
                     {
-                        strErrMsg = "23";
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_ANY_ZIP_ERROR;
                     }
                     //値がある項目が住所の場合
                     else if (!string.Empty.Equals(strContributionAddr))
                     {
-                        strErrMsg = "24";
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_ANY_ADDR_ERROR;
                     }
                     //値がある項目が寄付先区分の場合
                     else if (!string.Empty.Equals(strContributionGroupDiv))
                     {
-                        strErrMsg = "25";
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_ANY_GROUP_ERROR;
                     }
                 }
             }
@@ -476,23 +477,23 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             {
                 if (!string.Empty.Equals(strContributionCertificateNo))
                 {
-                    strErrMsg = "03"; // 寄付先証明書番号が入力されていること
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_ERROR; // 寄付先証明書番号が入力されていること
                 }
                 else if (blnOfficialVehicle)
                 {
-                    strErrMsg = "04"; // 公用車フラグのチェックが入っていること
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_OFFICIAL_VEHICLE_ERROR; // 公用車フラグのチェックが入っていること
                 }
                 else if (string.Empty.Equals(strContributionName))
                 {
-                    strErrMsg = "05"; // 寄付先名称が入力されていないこと
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_NAME_ERROR; // 寄付先名称が入力されていないこと
                 }
                 else if (string.Empty.Equals(strContributionAddr))
                 {
-                    strErrMsg = "06"; // 寄付先住所が入力されていないこと
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_ADDR_ERROR; // 寄付先住所が入力されていないこと
                 }
                 else if (string.Empty.Equals(strContributionGroupDiv))
                 {
-                    strErrMsg = "07"; // 寄付先区分が入力されていないこと
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_GROUP_ERROR; // 寄付先区分が入力されていないこと
                 }
             }
 
@@ -506,28 +507,28 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 {
                     if (blnOfficialVehicle)
                     {
-                        strErrMsg = "08"; // 公用車フラグのチェックが入っていること
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_OFFICIAL_VEHICLE_ERROR; // 公用車フラグのチェックが入っていること
                     }
                     else if (string.Empty.Equals(strContributionName))
                     {
-                        strErrMsg = "09"; // 寄付先名称が入力されていないこと
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_NAME_ERROR; // 寄付先名称が入力されていないこと
                     }
                     else if (!string.Empty.Equals(strContributionZip))
                     {
-                        strErrMsg = "10"; // 寄付先郵便番号が入力されていること
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_ZIP_ERROR; // 寄付先郵便番号が入力されていること
                     }
                     else if (!string.Empty.Equals(strContributionAddr))
                     {
-                        strErrMsg = "11"; // 寄付先住所が入力されていること
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_ADDR_ERROR; // 寄付先住所が入力されていること
                     }
                     else if (!string.Empty.Equals(strContributionGroupDiv))
                     {
-                        strErrMsg = "12"; // 寄付先区分が入力されていること
+                        strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_GROUP_ERROR; // 寄付先区分が入力されていること
                     }
                 }
                 else
                 {
-                    strErrMsg = "13"; // 寄付先証明書番号が入力されていること
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_NO_ANY_ERROR; // 寄付先証明書番号が入力されていること
                 }
             }
 
@@ -540,24 +541,24 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 {
                     if (!string.Empty.Equals(strContributionName))
                     {
-                        strErrMsg = "14"; // 寄付先名称が入力されていること
+                        strErrMsg = CodeConst.CZ296_OFFICIAL_VEHICLE_NAME_ERROR; // 寄付先名称が入力されていること
                     }
                     else if (!string.Empty.Equals(strContributionZip))
                     {
-                        strErrMsg = "15"; // 寄付先郵便番号が入力されていること
+                        strErrMsg = CodeConst.CZ296_OFFICIAL_VEHICLE_ZIP_ERROR; // 寄付先郵便番号が入力されていること
                     }
                     else if (!string.Empty.Equals(strContributionAddr))
                     {
-                        strErrMsg = "16"; // 寄付先住所が入力されていること
+                        strErrMsg = CodeConst.CZ296_OFFICIAL_VEHICLE_ADDR_ERROR; // 寄付先住所が入力されていること
                     }
                     else if (!string.Empty.Equals(strContributionGroupDiv))
                     {
-                        strErrMsg = "17"; // 寄付先区分が入力されていること
+                        strErrMsg = CodeConst.CZ296_OFFICIAL_VEHICLE_GROUP_ERROR; // 寄付先区分が入力されていること
                     }
                 }
                 else
                 {
-                    strErrMsg = "18"; // 公用車フラグのチェックが入っていること
+                    strErrMsg = CodeConst.CZ296_OFFICIAL_VEHICLE_ANY_ERROR; // 公用車フラグのチェックが入っていること
                 }
             }
 
@@ -581,15 +582,15 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 // 寄付額の範囲・単位チェック
                 if (int.Parse(strContribution) > intContributionMax)
                 {
-                    strErrMsg = "19"; // 寄付額が上限を超えていること
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_MAX_ERROR; // 寄付額が上限を超えていること
                 }
                 else if (int.Parse(strContribution) < intContributionMin)
                 {
-                    strErrMsg = "20"; // 寄付額が下限未満であること
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_MIN_ERROR; // 寄付額が下限未満であること
                 }
                 else if (int.Parse(strContribution) % intContributionUnit != 0)
                 {
-                    strErrMsg = "21"; // 寄付額が単位の倍数でないこと
+                    strErrMsg = CodeConst.CZ296_CONTRIBUTION_UNIT_ERROR; // 寄付額が単位の倍数でないこと
                 }
             }
 
@@ -600,39 +601,39 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             if (string.Empty.Equals(strErrMsg))
             {
                 // 寄付先区分と標板の種類の組合せチェック
-                if (strApplKindDiv.Equals("1") || strApplKindDiv.Equals("4"))
+                if (strApplKindDiv.Equals(CodeConst.CZ292_CHOOSE) || strApplKindDiv.Equals(CodeConst.CZ292_EXCHANGE))
                 {
-                    if (strContributionGroupDiv.Equals("3"))
+                    if (strContributionGroupDiv.Equals(CodeConst.CZ288_DISTRICT))
                     {
-                        if (strPkindDiv.Equals("G"))
+                        if (strPkindDiv.Equals(CodeConst.CZ010_FLOWER_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
-                        else if (strPkindDiv.Equals("I"))
+                        else if (strPkindDiv.Equals(CodeConst.CZ010_EXPO2025_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
                     }
-                    else if (strContributionGroupDiv.Equals("4"))
+                    else if (strContributionGroupDiv.Equals(CodeConst.CZ288_FLOWER))
                     {
-                        if (strPkindDiv.Equals("E"))
+                        if (strPkindDiv.Equals(CodeConst.CZ010_DISTRICT_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
-                        else if (strPkindDiv.Equals("I"))
+                        else if (strPkindDiv.Equals(CodeConst.CZ010_EXPO2025_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
                     }
-                    else if (strContributionGroupDiv.Equals("5"))
+                    else if (strContributionGroupDiv.Equals(CodeConst.CZ288_EXPO2025))
                     {
-                        if (strPkindDiv.Equals("E"))
+                        if (strPkindDiv.Equals(CodeConst.CZ010_DISTRICT_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
-                        else if (strPkindDiv.Equals("G"))
+                        else if (strPkindDiv.Equals(CodeConst.CZ010_FLOWER_CO))
                         {
-                            strErrMsg = "26";
+                            strErrMsg = CodeConst.CZ296_CONTRIBUTION_TARGET_PKIND_ERROR;
                         }
                     }
                 }
@@ -640,7 +641,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             // No rule failed, so success is reported as "01" rather than an empty string.
             if (string.Empty.Equals(strErrMsg))
             {
-                strErrMsg = "01"; // エラーなし
+                strErrMsg = CodeConst.CZ296_NOPROBLEM; // エラーなし
             }
 
             return strErrMsg;
@@ -786,7 +787,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                         #endregion
                     }
                     //全角スペース有り無しチェック
-                    if (strPlatePlaceName.IndexOf('\u3000') >= 0)
+                    if (strPlatePlaceName.IndexOf(Const.C_2BYTESPACE) >= 0)
                     {
                         #region 登録番号_所在_全角スペースを含む
 
@@ -799,7 +800,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     // Only for plate type "1" are these two place names rejected; for other types
                     // they pass this rule. The comparison is on the trimmed value.
                     if (strPtypeCode.Equals("1") &
-                       (strPlatePlaceName.Trim().Equals("茨城") | strPlatePlaceName.Trim().Equals("埼玉")))
+                       (strPlatePlaceName.Trim().Equals(Const.C_CHKPLATEPLACENAME1) | strPlatePlaceName.Trim().Equals(Const.C_CHKPLATEPLACENAME2)))
                     {
                         #region 標板の区分が「1」で登録番号_所在名称が「茨城」か「埼玉」
 
@@ -811,7 +812,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
 
                     // This place name is rejected for every plate type.
-                    if (strPlatePlaceName.Trim().Equals("愛媛旧"))
+                    if (strPlatePlaceName.Trim().Equals(Const.C_CHKPLATEPLACENAME3))
                     {
                         #region 自動車所在地名称が「愛媛旧」の場合
 
@@ -1041,7 +1042,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
 
                     //標板用カナに含まれるか
-                    if ("あいうえかきくけこさすせそたちつてとなにぬねのはひふほまみむめもやゆよらりるれろわをＡＢＥＨＫＭＹ".IndexOf(strKanaChar) < 0)
+                    if (Const.C_KANACHAR_PERMIT.IndexOf(strKanaChar) < 0)
                     {
                         #region 標板用カナ単品チェック
 
@@ -1693,7 +1694,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 }
 
                 //先頭全角スペースチェック
-                if (objStringInfo.SubstringByTextElements(0, 1).Equals('\u3000'.ToString()))
+                if (objStringInfo.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                 {
 
                     MsgUtil.MsgSelect("ML001E", strMessage);
@@ -1948,7 +1949,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 }
 
                 //先頭全角スペースチェック
-                if (objStringInfo.SubstringByTextElements(0, 1).Equals('\u3000'.ToString()))
+                if (objStringInfo.SubstringByTextElements(0, 1).Equals(Const.C_2BYTESPACE.ToString()))
                 {
 
                     MsgUtil.MsgSelect("ML001E", strMessage);

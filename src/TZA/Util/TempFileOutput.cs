@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Security;
 using System.Windows.Forms;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 
 namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
 {
@@ -124,7 +125,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 // row has 4 fields and each data row has 29.
                 OutputList[TempFileItem.C_HEADER_SHEETID] = new string[C_TEMPFILE_HEADER_MAXITEMCOUNT];
                 // 固定シートID(B12)
-                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue("B12", TempFileItem.C_HEADER_SHEETID); //固定シートID(B12)
+                OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(CodeConst.CA006_REDELIVER_APPL_FORM_TOOL, TempFileItem.C_HEADER_SHEETID); //固定シートID(B12)
                 OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(Const.C_HEADER_VERSION, TempFileItem.C_HEADER_VERSION); //書式ID(3)
                 OutputList[TempFileItem.C_HEADER_SHEETID].SetValue(strDealerCD, TempFileItem.C_HEADER_DEALERCD); //販売店コード
                 // The count field equals the number of data rows that follow, so the two must stay
