@@ -677,7 +677,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                                 booBlFormatFlgData = true;
                             }
-                            else if (strPtype.Equals("1") & (strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME1) | strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME2)))
+                            else if (strPtype.Equals(CodeConst.CZ089_REG_PLATE) & (strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME1) | strPlateplaceName.Equals(Const.C_CHKPLATEPLACENAME2)))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -707,7 +707,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
 
                         if (!booBlFormatFlgData)
                         {
-                            if ((strPtype.Equals("1")) || (strPtype.Equals("2")))
+                            if ((strPtype.Equals(CodeConst.CZ089_REG_PLATE)) || (strPtype.Equals(CodeConst.CZ089_CAR_PLATE)))
                             {
                                 if (!strGroupNo.Equals(string.Empty))
                                 {
@@ -768,7 +768,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     }
                                 }
                             }
-                            else if (strPtype.Equals("3"))
+                            else if (strPtype.Equals(CodeConst.CZ089_BIKE_PLATE))
                             {
                                 if (!strGroupNo.Equals(string.Empty) && !strGroupNo.Equals("C") && !strGroupNo.Equals("L") && !strGroupNo.Equals("V"))
                                 {
@@ -785,7 +785,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 }
 
                             }
-                            else if (strPtype.Equals("4"))
+                            else if (strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE))
                             {
                                 if (!strGroupNo.Equals("0") && !strGroupNo.Equals("1") && !strGroupNo.Equals("2") && !strGroupNo.Equals("3"))
                                 {
@@ -888,7 +888,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         //ナンバーでパス
                         if (!booBlFormatFlgData)
                         {
-                            if ((strPtype.Equals("1")) || (strPtype.Equals("2")) || (strPtype.Equals("4")))
+                            if ((strPtype.Equals(CodeConst.CZ089_REG_PLATE)) || (strPtype.Equals(CodeConst.CZ089_CAR_PLATE)) || (strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE)))
                             {
                                 if (
                                          (
@@ -929,7 +929,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                         }
 
-                        if (strApplyDiv.Equals("1"))
+                        if (strApplyDiv.Equals(CodeConst.CZ289_REDELIVER))
                         {
                             if (CodeUtil.GetValue("CZ089", strPtype).Equals(string.Empty))
                             {
@@ -947,7 +947,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         }
                         else
                         {
-                            if ((strApplyDiv.Equals("2")) && !strPtype.Equals("1") && !strPtype.Equals("2"))
+                            if ((strApplyDiv.Equals(CodeConst.CZ289_EXCHANGE)) && !strPtype.Equals(CodeConst.CZ089_REG_PLATE) && !strPtype.Equals(CodeConst.CZ089_CAR_PLATE))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -988,7 +988,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         }
                         else
                         {
-                            if (!CheckPlateInstposiDivAndPtypeDiv(strApplyDiv, strPtype, strPlateInstposiDiv) || (!strPlateInstposiDiv.Equals("1") && !strPlateInstposiDiv.Equals("2") && !strPlateInstposiDiv.Equals("3")))
+                            if (!CheckPlateInstposiDivAndPtypeDiv(strApplyDiv, strPtype, strPlateInstposiDiv) || (!strPlateInstposiDiv.Equals(CodeConst.CZ021_FRONT) && !strPlateInstposiDiv.Equals(CodeConst.CZ021_BACK) && !strPlateInstposiDiv.Equals(CodeConst.CZ021_FRONT_BACK)))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1014,7 +1014,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (strPkind.Equals("3") || strPkind.Equals("4"))
+                        else if (strPkind.Equals(CodeConst.CZ010_RUGBY_CO) || strPkind.Equals(CodeConst.CZ010_RUGBY_NOT_CO))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1026,7 +1026,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (strPkind.Equals("5") || strPkind.Equals("6") || strPkind.Equals("A") || strPkind.Equals("B") || strPkind.Equals("C") || strPkind.Equals("D"))
+                        else if (strPkind.Equals(CodeConst.CZ010_OLYPARA_CO) || strPkind.Equals(CodeConst.CZ010_OLYPARA_NOT_CO) || strPkind.Equals(CodeConst.CZ010_OLYMPIC_CO) || strPkind.Equals(CodeConst.CZ010_OLYMPIC_NOT_CO) || strPkind.Equals(CodeConst.CZ010_PARALYMPIC_CO) || strPkind.Equals(CodeConst.CZ010_PARALYMPIC_NOT_CO))
                         {
                             if (strErrMsg.Equals(string.Empty))
                             {
@@ -1050,7 +1050,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (strPtype.Equals("1") || strPtype.Equals("2"))
+                        else if (strPtype.Equals(CodeConst.CZ089_REG_PLATE) || strPtype.Equals(CodeConst.CZ089_CAR_PLATE))
                         {
                             if (CodeUtil.GetValue("CZ010", strPkind).Equals(string.Empty))
                             {
@@ -1065,9 +1065,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                             }
                         }
-                        else if (strPtype.Equals("3") || strPtype.Equals("4"))
+                        else if (strPtype.Equals(CodeConst.CZ089_BIKE_PLATE) || strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE))
                         {
-                            if (!strPkind.Equals("1"))
+                            if (!strPkind.Equals(CodeConst.CZ010_PAINT))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1117,9 +1117,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                             errFlg = true;
                         }
-                        else if (strPtype.Equals("1"))
+                        else if (strPtype.Equals(CodeConst.CZ089_REG_PLATE))
                         {
-                            if (!strPlatesize.Equals("1") && !strPlatesize.Equals("2"))
+                            if (!strPlatesize.Equals(CodeConst.CZ072_LARGE) && !strPlatesize.Equals(CodeConst.CZ072_MEDIUM))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1132,9 +1132,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                             }
                         }
-                        else if (strPtype.Equals("2"))
+                        else if (strPtype.Equals(CodeConst.CZ089_CAR_PLATE))
                         {
-                            if (!strPlatesize.Equals("3") && !strPlatesize.Equals("2"))
+                            if (!strPlatesize.Equals(CodeConst.CZ072_SMALL) && !strPlatesize.Equals(CodeConst.CZ072_MEDIUM))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1148,9 +1148,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
 
                         }
-                        else if (strPtype.Equals("3") || strPtype.Equals("4"))
+                        else if (strPtype.Equals(CodeConst.CZ089_BIKE_PLATE) || strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE))
                         {
-                            if (!strPlatesize.Equals("3"))
+                            if (!strPlatesize.Equals(CodeConst.CZ072_SMALL))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1164,7 +1164,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                             }
                         }
 
-                        if (strApplyDiv.Equals("1"))
+                        if (strApplyDiv.Equals(CodeConst.CZ289_REDELIVER))
                         {
                             if (strReason.Equals(string.Empty))
                             {
@@ -1202,7 +1202,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 }
                                 errFlg = true;
                             }
-                            else if (strPtype.Equals("1") || strPtype.Equals("2"))
+                            else if (strPtype.Equals(CodeConst.CZ089_REG_PLATE) || strPtype.Equals(CodeConst.CZ089_CAR_PLATE))
                             {
                                 if (CodeUtil.GetValue("CA014", strReason).Equals(string.Empty))
                                 {
@@ -1217,7 +1217,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                     errFlg = true;
                                 }
                             }
-                            else if ((strPtype.Equals("3") || strPtype.Equals("4")) && ((!strReason.Equals("1") && !strReason.Equals("2"))))
+                            else if ((strPtype.Equals(CodeConst.CZ089_BIKE_PLATE) || strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE)) && ((!strReason.Equals(CodeConst.CA014_DAMAGE) && !strReason.Equals(CodeConst.CA014_STAIN))))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -1230,7 +1230,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 errFlg = true;
                             }
                         }
-                        else if (strApplyDiv.Equals("2"))
+                        else if (strApplyDiv.Equals(CodeConst.CZ289_EXCHANGE))
                         {
                             if (!strReason.Equals(string.Empty))
                             {
@@ -1643,7 +1643,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                                 }
                                 errFlg = true;
                             }
-                            else if (strContributionGroupDiv.Equals("0") || strContributionGroupDiv.Equals("1") || strContributionGroupDiv.Equals("2"))
+                            else if (strContributionGroupDiv.Equals(CodeConst.CZ288_NOT_CONTRIBUTION) || strContributionGroupDiv.Equals(CodeConst.CZ288_RUGBY) || strContributionGroupDiv.Equals(CodeConst.CZ288_OLYPARA))
                             {
                                 if (strErrMsg.Equals(string.Empty))
                                 {
@@ -2131,13 +2131,13 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         redeliverApplData.Add("PLATESIZE", CodeUtil.GetValue("CZ072", strPlatesize));
                         if (Const.C_EXTENSION_CSV.Equals(strReadFileExtension))
                         {
-                            if ("1".Equals(strReason))
+                            if (CodeConst.CA014_DAMAGE.Equals(strReason))
                             {
-                                strReason = "2";
+                                strReason = CodeConst.CA014_STAIN;
                             }
-                            else if ("2".Equals(strReason))
+                            else if (CodeConst.CA014_STAIN.Equals(strReason))
                             {
-                                strReason = "1";
+                                strReason = CodeConst.CA014_DAMAGE;
                             }
                         }                       
                         redeliverApplData.Add("REASON", CodeUtil.GetValue("CA014", strReason));
@@ -2163,15 +2163,15 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         redeliverApplData.Add("CONTRIBUTION_CERTIFICATE_NO", strContributionCertificateNo);
 
 
-                        if ((strPtype == "4") || (strPtype == "2" && strPlatesize == "3"))
+                        if ((strPtype == CodeConst.CZ089_LIGHTBIKE_PLATE) || (strPtype == CodeConst.CZ089_CAR_PLATE && strPlatesize == CodeConst.CZ072_SMALL))
                         {
 
-                            redeliverApplData.Add("CARNO", (strGroupNo + " " + strPlateplaceName + " " + strQana + " " + strSerialSpecNo).ToString().Trim());
+                            redeliverApplData.Add("CARNO", (strGroupNo + " " + strPlateplaceName + " " + strQana + " " + strSerialSpecNo).Trim());
 
                         }
                         else
                         {
-                            redeliverApplData.Add("CARNO", (strPlateplaceName + " " + (strGroupNo + " " + strQana + " " + strSerialSpecNo).ToString().Trim()));
+                            redeliverApplData.Add("CARNO", (strPlateplaceName + " " + (strGroupNo + " " + strQana + " " + strSerialSpecNo).Trim()));
 
                         }
 
@@ -2241,23 +2241,23 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
             bool returnStatus = true;
 
             //申請の種類
-            if (strApplyDiv.Equals("1"))
+            if (strApplyDiv.Equals(CodeConst.CZ289_REDELIVER))
             {
                 //自動車種別
                 switch (strPtypeDiv)
                 {
-                    case "1":
-                    case "2":
-                        if (!(strPlateInstposiDiv.Equals("1") || strPlateInstposiDiv.Equals("2") || strPlateInstposiDiv.Equals("3")))
+                    case CodeConst.CZ089_REG_PLATE:
+                    case CodeConst.CZ089_CAR_PLATE:
+                        if (!(strPlateInstposiDiv.Equals(CodeConst.CZ021_FRONT) || strPlateInstposiDiv.Equals(CodeConst.CZ021_BACK) || strPlateInstposiDiv.Equals(CodeConst.CZ021_FRONT_BACK)))
                         {
                             //取り付け位置が1、2、3のいずれでもない場合
                             returnStatus = false;
                         }
                         break;
 
-                    case "3":
-                    case "4":
-                        if (!(strPlateInstposiDiv.Equals("2")))
+                    case CodeConst.CZ089_BIKE_PLATE:
+                    case CodeConst.CZ089_LIGHTBIKE_PLATE:
+                        if (!(strPlateInstposiDiv.Equals(CodeConst.CZ021_BACK)))
                         {
                             //取り付け位置が2ではない場合
                             returnStatus = false;
@@ -2265,12 +2265,12 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                         break;
                 }
             }
-            else if (strApplyDiv.Equals("2"))
+            else if (strApplyDiv.Equals(CodeConst.CZ289_EXCHANGE))
             {
-                if ((strPtypeDiv == "1") || (strPtypeDiv == "2"))
+                if ((strPtypeDiv == CodeConst.CZ089_REG_PLATE) || (strPtypeDiv == CodeConst.CZ089_CAR_PLATE))
                 {
                     //自動車種別
-                    if (!(strPlateInstposiDiv.Equals("2") || strPlateInstposiDiv.Equals("3")))
+                    if (!(strPlateInstposiDiv.Equals(CodeConst.CZ021_BACK) || strPlateInstposiDiv.Equals(CodeConst.CZ021_FRONT_BACK)))
                     {
                         //取り付け位置が2、3のいずれでもない場合
                         returnStatus = false;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Context;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
@@ -329,76 +330,76 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
                 //プルダウンリストにデータリスト
                 //CZ089-車両種別（再交付）
-                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", "1"));
-                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", "2"));
-                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", "3"));
-                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", "4"));
+                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_REG_PLATE));
+                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_CAR_PLATE));
+                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_BIKE_PLATE));
+                cmbPtypeDivNameListDataRedeliver.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_LIGHTBIKE_PLATE));
 
                 //CZ089-車両種別（交換）
-                cmbPtypeDivNameListDataExchange.Add(CodeUtil.GetValue("CZ089", "1"));
-                cmbPtypeDivNameListDataExchange.Add(CodeUtil.GetValue("CZ089", "2"));
+                cmbPtypeDivNameListDataExchange.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_REG_PLATE));
+                cmbPtypeDivNameListDataExchange.Add(CodeUtil.GetValue("CZ089", CodeConst.CZ089_CAR_PLATE));
 
                 //CZ021-取付位置区分（全て)
-                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", "1"));
-                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", "2"));
-                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", "3"));
+                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_FRONT));
+                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_BACK));
+                cmbPlateInstposiDivNameListDataAll.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_FRONT_BACK));
 
                 //CZ021-取付位置区分（前部取付け無し)
-                cmbPlateInstposiDivNameListDataNoFront.Add(CodeUtil.GetValue("CZ021", "2"));
-                cmbPlateInstposiDivNameListDataNoFront.Add(CodeUtil.GetValue("CZ021", "3"));
+                cmbPlateInstposiDivNameListDataNoFront.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_BACK));
+                cmbPlateInstposiDivNameListDataNoFront.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_FRONT_BACK));
 
                 //CZ021-取付位置区分（後部取付け)
-                cmbPlateInstposiDivNameListDataBack.Add(CodeUtil.GetValue("CZ021", "2"));
+                cmbPlateInstposiDivNameListDataBack.Add(CodeUtil.GetValue("CZ021", CodeConst.CZ021_BACK));
 
                 //CZ010-車種区分（四輪）
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "1"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "2"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "E"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "F"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "G"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "H"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "I"));
-                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", "J"));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_PAINT));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_LIGHT));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_DISTRICT_CO));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_DISTRICT_NOT_CO));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_FLOWER_CO));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_FLOWER_NOT_CO));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_EXPO2025_CO));
+                cmbPkindDivNameCarListData1.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_EXPO2025_NOT_CO));
                 //CZ010-車種区分（四輪 軽）
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "1"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "2"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "E"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "F"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "G"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "H"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "I"));
-                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", "J"));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_PAINT));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_LIGHT));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_DISTRICT_CO));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_DISTRICT_NOT_CO));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_FLOWER_CO));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_FLOWER_NOT_CO));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_EXPO2025_CO));
+                cmbPkindDivNameCarListData2.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_EXPO2025_NOT_CO));
                 //CZ010-車種区分（その他以外)
-                cmbPkindDivNameBicycleListData.Add(CodeUtil.GetValue("CZ010", "1"));
+                cmbPkindDivNameBicycleListData.Add(CodeUtil.GetValue("CZ010", CodeConst.CZ010_PAINT));
 
                 //CZ289-申請区分
-                cmbApplyData.Add(CodeUtil.GetValue("CZ289", "1"));
-                cmbApplyData.Add(CodeUtil.GetValue("CZ289", "2"));
+                cmbApplyData.Add(CodeUtil.GetValue("CZ289", CodeConst.CZ289_REDELIVER));
+                cmbApplyData.Add(CodeUtil.GetValue("CZ289", CodeConst.CZ289_EXCHANGE));
 
                 //CZ072-車体寸法区分（日本国内向け）
-                cmbPlateSizeRegListData.Add(CodeUtil.GetValue("CZ072", "2"));//大型（四輪）
-                cmbPlateSizeRegListData.Add(CodeUtil.GetValue("CZ072", "1"));//普通（軽自動車）
+                cmbPlateSizeRegListData.Add(CodeUtil.GetValue("CZ072", CodeConst.CZ072_MEDIUM));//大型（四輪）
+                cmbPlateSizeRegListData.Add(CodeUtil.GetValue("CZ072", CodeConst.CZ072_LARGE));//普通（軽自動車）
 
                 //CZ072-車体寸法区分（ナンバー表示用）車用
-                cmbPlateSizeCarListData.Add(CodeUtil.GetValue("CZ072", "2"));//ミニ
-                cmbPlateSizeCarListData.Add(CodeUtil.GetValue("CZ072", "3"));//小型
+                cmbPlateSizeCarListData.Add(CodeUtil.GetValue("CZ072", CodeConst.CZ072_MEDIUM));//ミニ
+                cmbPlateSizeCarListData.Add(CodeUtil.GetValue("CZ072", CodeConst.CZ072_SMALL));//小型
 
                 //CZ072-車体寸法区分（ナンバー表示用）車以外
-                cmbPlateSizeBicycleListData.Add(CodeUtil.GetValue("CZ072", "3"));//小型
+                cmbPlateSizeBicycleListData.Add(CodeUtil.GetValue("CZ072", CodeConst.CZ072_SMALL));//小型
 
                 //CA014：再交付事由区分（四輪）
-                cmbReissueReasonCarListData.Add(CodeUtil.GetValue("CA014", "1"));//破損・字画不鮮明
-                cmbReissueReasonCarListData.Add(CodeUtil.GetValue("CA014", "2"));//亡失
+                cmbReissueReasonCarListData.Add(CodeUtil.GetValue("CA014", CodeConst.CA014_DAMAGE));//破損・字画不鮮明
+                cmbReissueReasonCarListData.Add(CodeUtil.GetValue("CA014", CodeConst.CA014_STAIN));//亡失
 
                 //CA014：再交付事由区分（その他）
-                cmbReissueReasonBicycleListData.Add(CodeUtil.GetValue("CA014", "1"));//破損・字画不鮮明
-                cmbReissueReasonBicycleListData.Add(CodeUtil.GetValue("CA014", "2"));//亡失
+                cmbReissueReasonBicycleListData.Add(CodeUtil.GetValue("CA014", CodeConst.CA014_DAMAGE));//破損・字画不鮮明
+                cmbReissueReasonBicycleListData.Add(CodeUtil.GetValue("CA014", CodeConst.CA014_STAIN));//亡失
 
                 //CZ288-ナンバー交換申請理由：連合団体　※申請理由が「17:（警察）交通安全E表示板交換」になった場合に有効　※2階層目の表記
                 cmbContributionGroupDivNameListData.Add(string.Empty);
-                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", "3"));
-                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", "4"));
-                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", "5"));
+                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", CodeConst.CZ288_DISTRICT));
+                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", CodeConst.CZ288_FLOWER));
+                cmbContributionGroupDivNameListData.Add(CodeUtil.GetValue("CZ288", CodeConst.CZ288_EXPO2025));
             }
             catch (Exception ex)
             {

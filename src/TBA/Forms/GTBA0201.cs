@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 
 namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 {
@@ -214,7 +215,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                     ClearCmbBoxList(ref this.cmbReason);
                 }
                 // 選択申請が再交付の時
-                else if (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim()).Equals("1"))
+                else if (CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim()).Equals(CodeConst.CZ289_REDELIVER))
                 {
                     SetCmbBoxList(ref cmbPtypeDivName, clsBizGTBA0201.cmbPtypeDivNameListDataRedeliver);
                     ClearCmbBoxList(ref this.cmbPkindDivName);
@@ -223,7 +224,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                     SetCmbBoxList(ref this.cmbReason, clsBizGTBA0201.cmbReissueReasonCarListData);
                 }
                 // 選択申請が交換の時
-                else if (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim()).Equals("2"))
+                else if (CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim()).Equals(CodeConst.CZ289_EXCHANGE))
                 {
                     SetCmbBoxList(ref cmbPtypeDivName, clsBizGTBA0201.cmbPtypeDivNameListDataExchange);
                     ClearCmbBoxList(ref this.cmbPkindDivName);
@@ -278,47 +279,47 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                     // plate position, while exchange code "2" uses the list without front and has
                     // no case for categories "3" and "4". A pair with no case leaves the dependent
                     // lists as they were.
-                    if ("1".Equals(Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim())))
+                    if (CodeConst.CZ289_REDELIVER.Equals(CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim())))
                     {
-                        switch (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
+                        switch (CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
                         {
                             // 新規登録
-                            case "1":
+                            case CodeConst.CZ089_REG_PLATE:
                                 SetCmbBoxList(ref this.cmbPlateInstposiDiv, clsBizGTBA0201.cmbPlateInstposiDivNameListDataAll);
                                 ClearCmbBoxList(ref this.cmbPkindDivName);
                                 SetCmbBoxList(ref cmbPlateSize, clsBizGTBA0201.cmbPlateSizeRegListData);
                                 break;
 
                             // 軽自動車継続
-                            case "2":
+                            case CodeConst.CZ089_CAR_PLATE:
                                 SetCmbBoxList(ref this.cmbPlateInstposiDiv, clsBizGTBA0201.cmbPlateInstposiDivNameListDataAll);
                                 ClearCmbBoxList(ref this.cmbPkindDivName);
                                 SetCmbBoxList(ref cmbPlateSize, clsBizGTBA0201.cmbPlateSizeCarListData);
                                 break;
 
                             // 小型
-                            case "3":
+                            case CodeConst.CZ089_BIKE_PLATE:
                             // 原付
-                            case "4":
+                            case CodeConst.CZ089_LIGHTBIKE_PLATE:
                                 SetCmbBoxList(ref this.cmbPlateInstposiDiv, clsBizGTBA0201.cmbPlateInstposiDivNameListDataBack);
                                 ClearCmbBoxList(ref this.cmbPkindDivName);
                                 SetCmbBoxList(ref cmbPlateSize, clsBizGTBA0201.cmbPlateSizeBicycleListData);
                                 break;
                         }
                     }
-                    else if ("2".Equals(Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim())))
+                    else if (CodeConst.CZ289_EXCHANGE.Equals(CodeUtil.GetCode("CZ289", this.cmbApplyDivName.SelectedValue.ToString().Trim())))
                     {
-                        switch (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
+                        switch (CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
                         {
                             // 新規登録
-                            case "1":
+                            case CodeConst.CZ089_REG_PLATE:
                                 SetCmbBoxList(ref this.cmbPlateInstposiDiv, clsBizGTBA0201.cmbPlateInstposiDivNameListDataNoFront);
                                 ClearCmbBoxList(ref this.cmbPkindDivName);
                                 SetCmbBoxList(ref cmbPlateSize, clsBizGTBA0201.cmbPlateSizeRegListData);
                                 break;
 
                             // 軽自動車継続
-                            case "2":
+                            case CodeConst.CZ089_CAR_PLATE:
                                 SetCmbBoxList(ref this.cmbPlateInstposiDiv, clsBizGTBA0201.cmbPlateInstposiDivNameListDataNoFront);
                                 ClearCmbBoxList(ref this.cmbPkindDivName);
                                 SetCmbBoxList(ref cmbPlateSize, clsBizGTBA0201.cmbPlateSizeCarListData);
@@ -369,34 +370,34 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                     // depend on the position from CZ021: front or back alone share one list,
                     // front-and-back uses another. Categories "3" and "4" use one list whatever
                     // the position.
-                    switch (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
+                    switch (CodeUtil.GetCode("CZ089", this.cmbPtypeDivName.SelectedValue.ToString().Trim()))
                     {
                         // 新規登録
-                        case "1":
+                        case CodeConst.CZ089_REG_PLATE:
                         // 軽自動車継続
-                        case "2":
+                        case CodeConst.CZ089_CAR_PLATE:
                             // A position code outside "1" to "3" matches no case and leaves the
                             // plate kind list unchanged.
-                            switch (Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util.CodeUtil.GetCode("CZ021", this.cmbPlateInstposiDiv.SelectedValue.ToString().Trim()))
+                            switch (CodeUtil.GetCode("CZ021", this.cmbPlateInstposiDiv.SelectedValue.ToString().Trim()))
                             {
                                 // 前
-                                case "2":
+                                case CodeConst.CZ021_BACK:
                                 // 後
-                                case "1":
+                                case CodeConst.CZ021_FRONT:
                                     SetCmbBoxList(ref this.cmbPkindDivName, clsBizGTBA0201.cmbPkindDivNameCarListData1);
                                     break;
 
                                 // 前後
-                                case "3":
+                                case CodeConst.CZ021_FRONT_BACK:
                                     SetCmbBoxList(ref this.cmbPkindDivName, clsBizGTBA0201.cmbPkindDivNameCarListData2);
                                     break;
                             }
                             break;
 
                         // 小型
-                        case "3":
+                        case CodeConst.CZ089_BIKE_PLATE:
                         //原付
-                        case "4":
+                        case CodeConst.CZ089_LIGHTBIKE_PLATE:
                             SetCmbBoxList(ref this.cmbPkindDivName, clsBizGTBA0201.cmbPkindDivNameBicycleListData);
                             break;
                     }
@@ -645,7 +646,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 dh.Add("CONTRIBUTION_CERTIFICATE_NO", txtContributionNo.Text);
 
                 // 登録番号・車両番号（原付と軽自動車の小板は分類番号が先頭）
-                if ((strPtype == "4") || (strPtype == "2" && CodeUtil.GetCode("CZ072", strPlateSize) == "3"))
+                if ((strPtype == CodeConst.CZ089_LIGHTBIKE_PLATE) || (strPtype == CodeConst.CZ089_CAR_PLATE && CodeUtil.GetCode("CZ072", strPlateSize) == CodeConst.CZ072_SMALL))
                 {
                     dh.Add("CARNO", (strGroupNo + " " + cmbPlatePlaceName.Text + " " + txtKana.Text + " " + txtSpecNo.Text).Trim());
                 }

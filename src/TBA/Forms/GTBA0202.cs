@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.COR;
+using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Const;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Message;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util;
 using Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz;
@@ -813,41 +814,41 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             // position "3" gives "4". Any unlisted size or position returns an empty string.
             switch (strPlateSizeDiv)
             {
-                case "1":
+                case CodeConst.CZ072_LARGE:
                     switch (strPlateInstposiDiv)
                     {
-                        case "1":
-                        case "2":
-                            plateSizeDivCZ014 = "1";
+                        case CodeConst.CZ021_FRONT:
+                        case CodeConst.CZ021_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_LARGE1;
                             break;
-                        case "3":
-                            plateSizeDivCZ014 = "2";
+                        case CodeConst.CZ021_FRONT_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_LARGE2;
                             break;
                     }
                     break;
 
-                case "2":
+                case CodeConst.CZ072_MEDIUM:
                     switch (strPlateInstposiDiv)
                     {
-                        case "1":
-                        case "2":
-                            plateSizeDivCZ014 = "3";
+                        case CodeConst.CZ021_FRONT:
+                        case CodeConst.CZ021_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_MIDDLE1;
                             break;
-                        case "3":
-                            plateSizeDivCZ014 = "4";
+                        case CodeConst.CZ021_FRONT_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_MIDDLE2;
                             break;
                     }
                     break;
 
-                case "3":
+                case CodeConst.CZ072_SMALL:
                     switch (strPlateInstposiDiv)
                     {
-                        case "1":
-                        case "2":
-                            plateSizeDivCZ014 = "5";
+                        case CodeConst.CZ021_FRONT:
+                        case CodeConst.CZ021_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_SMALL1;
                             break;
-                        case "3":
-                            plateSizeDivCZ014 = "6";
+                        case CodeConst.CZ021_FRONT_BACK:
+                            plateSizeDivCZ014 = CodeConst.CZ014_SMALL2;
                             break;
                     }
                     break;

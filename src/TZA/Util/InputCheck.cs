@@ -799,7 +799,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
                     // Only for plate type "1" are these two place names rejected; for other types
                     // they pass this rule. The comparison is on the trimmed value.
-                    if (strPtypeCode.Equals("1") &
+                    if (strPtypeCode.Equals(CodeConst.CZ089_REG_PLATE) &
                        (strPlatePlaceName.Trim().Equals(Const.C_CHKPLATEPLACENAME1) | strPlatePlaceName.Trim().Equals(Const.C_CHKPLATEPLACENAME2)))
                     {
                         #region 標板の区分が「1」で登録番号_所在名称が「茨城」か「埼玉」
@@ -890,7 +890,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 #endregion
 
                 //標板の区分：1：標準車 2：軽車 3：小車, 4外交
-                if (strPtype.Equals("1") || strPtype.Equals("2"))
+                if (strPtype.Equals(CodeConst.CZ089_REG_PLATE) || strPtype.Equals(CodeConst.CZ089_CAR_PLATE))
                 {
                     #region 標板の区分が「1：標準車 2：軽車」の場合
 
@@ -941,7 +941,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
                     #endregion
                 }
-                else if (strPtype.Equals("3"))
+                else if (strPtype.Equals(CodeConst.CZ089_BIKE_PLATE))
                 {
                     #region 標板の区分が「小車」の場合
 
@@ -956,7 +956,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     #endregion
                 }
 
-                else if (strPtype.Equals("4"))
+                else if (strPtype.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE))
                 {
                     #region 標板の区分が「外交」の場合
 
@@ -1404,9 +1404,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
 
                 // Type "1" allows sizes "1" and "2", and type "2" allows sizes "2" and "3". Any
                 // other plate type accepts any valid CZ072 code.
-                if (strPtypeDivCode.Equals("1"))
+                if (strPtypeDivCode.Equals(CodeConst.CZ089_REG_PLATE))
                 {
-                    if (!strPlateSizeDiv.Equals("1") && !strPlateSizeDiv.Equals("2"))
+                    if (!strPlateSizeDiv.Equals(CodeConst.CZ072_LARGE) && !strPlateSizeDiv.Equals(CodeConst.CZ072_MEDIUM))
                     {
                         #region 「標板の区分」が「標準車」で、「標板の大きさ」の値が「1」「2」以外の場合
 
@@ -1416,9 +1416,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                         #endregion
                     }
                 }
-                else if (strPtypeDivCode.Equals("2"))
+                else if (strPtypeDivCode.Equals(CodeConst.CZ089_CAR_PLATE))
                 {
-                    if (!strPlateSizeDiv.Equals("2") && !strPlateSizeDiv.Equals("3"))
+                    if (!strPlateSizeDiv.Equals(CodeConst.CZ072_MEDIUM) && !strPlateSizeDiv.Equals(CodeConst.CZ072_SMALL))
                     {
                         #region 「標板の区分」が「軽車」で、「標板の大きさ」の値が「2」「3」以外の場合
 
@@ -1488,7 +1488,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 // The reason is checked only when the application kind maps to code "1". For other
                 // kinds it is ignored and true is returned even when it is empty. objApplyDiv must
                 // not be null, or ToString throws.
-                if (CodeUtil.GetCode("CZ289", objApplyDiv.ToString().Trim()).Equals("1"))
+                if (CodeUtil.GetCode("CZ289", objApplyDiv.ToString().Trim()).Equals(CodeConst.CZ289_REDELIVER))
                 {
                     if (objReason == null | (objReason != null && objReason.ToString().Equals(string.Empty)))
                     {
@@ -1499,7 +1499,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                         #endregion
                     }
                     //標板の区分：1：標準車 2：軽車
-                    if (strPtypeDivCode.Equals("1") || strPtypeDivCode.Equals("2"))
+                    if (strPtypeDivCode.Equals(CodeConst.CZ089_REG_PLATE) || strPtypeDivCode.Equals(CodeConst.CZ089_CAR_PLATE))
                     {
                         if (CodeUtil.GetCode("CA014", objReason.ToString()).Equals(string.Empty))
                         {
@@ -1514,12 +1514,12 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                     }
                     //標板の区分：3：小車 4：外交
                     //理由コード;1、2のみ許可
-                    else if (strPtypeDivCode.Equals("3") || strPtypeDivCode.Equals("4"))
+                    else if (strPtypeDivCode.Equals(CodeConst.CZ089_BIKE_PLATE) || strPtypeDivCode.Equals(CodeConst.CZ089_LIGHTBIKE_PLATE))
                     {
                         // For types "3" and "4" only reason codes "1" and "2" pass. '&' evaluates
                         // both lookups, so GetCode runs twice.
-                        if (!"1".Equals(CodeUtil.GetCode("CA014", objReason.ToString())) &
-                             !"2".Equals(CodeUtil.GetCode("CA014", objReason.ToString())))
+                        if (!CodeConst.CA014_DAMAGE.Equals(CodeUtil.GetCode("CA014", objReason.ToString())) &
+                             !CodeConst.CA014_STAIN.Equals(CodeUtil.GetCode("CA014", objReason.ToString())))
                         {
                             #region 理由コードマスタで該当なし
 
