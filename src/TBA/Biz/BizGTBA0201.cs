@@ -17,7 +17,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
         /// <summary>
         /// 再交付・交換申請のデータコンテキストクラスインスタンス変数
         /// </summary>
-        private Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Context.RedeliverAppl redeliverappl = null;
+        private RedeliverAppl redeliverappl = null;
         /// <summary>
         /// 申請区分リスト
         /// </summary>
@@ -90,7 +90,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
         /// <summary>
         /// 再交付・交換申請のデータコンテキスト
         /// </summary>
-        internal Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Context.RedeliverAppl RedeliverApplGTBA0201
+        internal RedeliverAppl RedeliverApplGTBA0201
         {
             get { return redeliverappl; }
             set { redeliverappl = value; }
@@ -260,7 +260,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
 
                 //再交付・交換申請のデータコンテキストクラスインスタンス化
-                this.RedeliverApplGTBA0201 = new Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Context.RedeliverAppl();
+                this.RedeliverApplGTBA0201 = new RedeliverAppl();
                 this.RedeliverApplGTBA0201.AryRedeliverApplList = new ArrayList();//一覧データ
 
                 //プルダウンリストを全てインスタンス化
@@ -464,7 +464,6 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
             {
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
                 //そのままだとhasharray構造のため、データテーブルに変換して扱う
-                this.RedeliverApplDataTable = new DataTable();
                 this.RedeliverApplDataTable = ConvertUtil.ConvertArrayHashDataTable(this.RedeliverApplGTBA0201.AryRedeliverApplList);
                 //データが無い場合は、ヘッダだけでも作ってしまう。
                 if (this.RedeliverApplDataTable.Rows.Count.Equals(0))
@@ -666,14 +665,14 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                 //保存先のCSVファイルが重複しないように配慮
                 if (File.Exists(outputFile + @"\" + tmpcsvName)) 
                 {
-                    if (!Directory.Exists(Application.StartupPath + @"\tmp\")) 
+                    if (!Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY)) 
                     {
-                        Directory.CreateDirectory(Application.StartupPath + @"\tmp\");
+                        Directory.CreateDirectory(Application.StartupPath + Const.C_WORK_FILEDIRECTORY);
                     }
 
                     //同じ名前のファイルが存在している場合は一時ファイルとして一時的に別の場所へ移動する。
                     //tmpディレクトリのチェックを行う。
-                    outputFile = Application.StartupPath + @"\tmp\";
+                    outputFile = Application.StartupPath + Const.C_WORK_FILEDIRECTORY;
                 }
 
                 //DataTableをArraylistに変換
@@ -704,9 +703,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     File.Delete(outputFile + @"\" + tmpcsvName);
                 }
                 //tmpディレクトリ削除。空であればtmpディレクトリを削除
-                if (Directory.Exists(Application.StartupPath + @"\tmp\")) 
+                if (Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY)) 
                 {
-                    Directory.Delete(Application.StartupPath + @"\tmp\", true);
+                    Directory.Delete(Application.StartupPath + Const.C_WORK_FILEDIRECTORY, true);
                 }
             }
             catch (IOException ex)
@@ -724,9 +723,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     File.Delete(csvFile);
                 }
                 //tmpディレクトリ削除。空であればtmpディレクトリを削除
-                if (Directory.Exists(Application.StartupPath + @"\tmp\")) 
+                if (Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY)) 
                 {
-                    Directory.Delete(Application.StartupPath + @"\tmp\", true);
+                    Directory.Delete(Application.StartupPath + Const.C_WORK_FILEDIRECTORY, true);
                 }
                 //呼出し元にスローする
                 throw ex;
@@ -745,9 +744,9 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Biz
                     File.Delete(csvFile);
                 }
                 //tmpディレクトリ削除。空であればtmpディレクトリを削除
-                if (Directory.Exists(Application.StartupPath + @"\tmp\")) 
+                if (Directory.Exists(Application.StartupPath + Const.C_WORK_FILEDIRECTORY)) 
                 {
-                    Directory.Delete(Application.StartupPath + @"\tmp\", true);
+                    Directory.Delete(Application.StartupPath + Const.C_WORK_FILEDIRECTORY, true);
                 }
                 //呼出し元にスローする
                 throw ex;

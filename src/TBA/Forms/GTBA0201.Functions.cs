@@ -29,11 +29,10 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 // strPtype is filled by the use-type check. Every later check that takes strPtype
                 // depends on that check running first, so keep it ahead of them.
                 string strPtype = string.Empty;
-                string strReasonCode = string.Empty;
-                string strMsgCode = string.Empty;
+                string strApplyDivCode = string.Empty;
 
                 //入力チェック　申請種別（区分値）
-                if (!cInpChk.CheckApplyDiv(cmbApplyDivName.SelectedItem, ref strMsgCode))
+                if (!cInpChk.CheckApplyDiv(cmbApplyDivName.SelectedItem, ref strApplyDivCode))
                 {
                     cmbApplyDivName.Focus();
                     return false;
@@ -577,19 +576,17 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             try
             {
                 Logger.Info(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, "MethodStart");
-                string strValue = null;
-                string strPlateName = null;
 
                 // The apply-type handler is invoked directly after its value is set. This rebuilds
                 // any dependent lists before the use type and the dependent combos are restored.
                 // If that order changes, those SelectedItem assignments may find no matching item.
-                strPlateName = CodeUtil.GetValue("CZ289", editSelRow["APPL_KIND_DIV"].ToString());
-                cmbApplyDivName.SelectedItem = strPlateName;
+                string strApplyName = CodeUtil.GetValue("CZ289", editSelRow["APPL_KIND_DIV"].ToString());
+                cmbApplyDivName.SelectedItem = strApplyName;
                 cmbApplyDivName.Refresh();
                 cmbApply_SelectedValueChanged(cmbApplyDivName, new EventArgs());
 
-                strValue = CodeUtil.GetValue("CZ089", editSelRow["PTYPE"].ToString());
-                cmbPtypeDivName.SelectedItem = strValue;
+                string strPtypeName = CodeUtil.GetValue("CZ089", editSelRow["PTYPE"].ToString());
+                cmbPtypeDivName.SelectedItem = strPtypeName;
                 cmbPtypeDivName.Refresh();
                 // These combos take the stored display text directly. If the item is not in the
                 // current list, the combo is left unchanged, so nothing is thrown.
@@ -641,8 +638,8 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
                 txtMailAddress.Text = editSelRow["MAIL_ADDRESS"].ToString();
                 // The donor code is turned back into display text through CZ288. This mirrors
                 // GetCode("CZ288", ...) in the donation check.
-                string strGroupNo = CodeUtil.GetValue("CZ288", editSelRow["CONTRIBUTION_GROUP_DIV"].ToString());
-                cmbContributionGroupDivName.SelectedItem = strGroupNo;
+                string strContributionGroupName = CodeUtil.GetValue("CZ288", editSelRow["CONTRIBUTION_GROUP_DIV"].ToString());
+                cmbContributionGroupDivName.SelectedItem = strContributionGroupName;
                 cmbContributionGroupDivName.Refresh();
                 txtContribution.Text = editSelRow["CONTRIBUTION"].ToString();
                 txtContributionNo.Text = editSelRow["CONTRIBUTION_CERTIFICATE_NO"].ToString();
