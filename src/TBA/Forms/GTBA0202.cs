@@ -579,7 +579,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
             {
                 paramToPDF[i] = new Hashtable();
 
-                paramToPDF[i].Add("SHEET_ID", "PABA0101");
+                paramToPDF[i].Add("SHEET_ID", PrintConst.SHEET_ID_APPL);
 
                 Hashtable nowHashtable = (Hashtable)clsBizGTBA0202.RedeliverApplGTBA0202.AryRedeliverApplList[i];
 
@@ -656,7 +656,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 
                     // QRコードの設定(寄贈書控)
                     // C11/3/申請時連番/寄贈先等名称/郵便番号/寄贈先等住所/区分/寄贈書記番号
-                    paramToPDF[i].Add("QR_CODE2", "C11/3/"
+                    paramToPDF[i].Add("QR_CODE2", CodeConst.CA006_CONTRIBUTION_FORM + "/" + KibouConst.C_CONTRIBUTION_LATEST_QR_VERSION + "/"
                                                   + qrApplSerialNo
                                                   + "/" + nowHashtable["CONTRIBUTION_NAME"]
                                                   + "/" + nowHashtable["CONTRIBUTION_ZIP"]
@@ -757,7 +757,7 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TBA.Forms
 
                 //２次元コード
                 //地域名、分類番号、かな文字、一連指定番号、標板種別、地位置区分、ナンバープレートサイズ区分、標板種別区分、車台番号、事由
-                paramToPDF[i].Add("QR_CODE", "B12/5/"
+                paramToPDF[i].Add("QR_CODE", CodeConst.CA006_REDELIVER_APPL_FORM_TOOL + "/" + KibouConst.C_REDELIVER_APPL_LATEST_QR_VERSION + "/"
                                              + nowHashtable["PLATEPLACENAME"] + "/"
                                              + nowHashtable["GROUPNO"] + "/"
                                              + nowHashtable["KANACHAR"] + "/"
