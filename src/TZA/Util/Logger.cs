@@ -601,18 +601,17 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
                 string filenameDate = logFiles[i].Name.Replace(logPrefix, "");
                 // A name that does not go on with a yyyyMMdd date after the prefix is not a log
                 // file and is skipped.
-                if (filenameDate.Length < 8 || !DateTime.TryParseExact(filenameDate.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
+                if (filenameDate.Length < 8 || !DateTime.TryParseExact(filenameDate.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime fileDate))
                 {
                     continue;
                 }
-                filenameDate = filenameDate.Substring(0, 8);
 
                 // 取得した年月日を日付に変換し、基準日より過去であれば削除
                 try
                 {
                     // A file that cannot be deleted lands in the catch, which stops the whole scan
                     // with a deletion error.
-                    if (convertDate(filenameDate) < deleteTime && File.Exists(logFiles[i].DirectoryName + @"\" + logFiles[i].Name))
+                    if (fileDate < deleteTime && File.Exists(logFiles[i].DirectoryName + @"\" + logFiles[i].Name))
                     {
                         File.Delete(logFiles[i].DirectoryName + @"\" + logFiles[i].Name);
                     }
@@ -676,20 +675,6 @@ namespace Jp.Co.Weltavex.Motor.Vehicle.Kibou.Client.ApplyTool.TZA.Util
             }
         }
 
-        /// <summary> 
-        /// YYYYMMdd形式の文字列を日付に変換 
-        /// </summary> 
-        /// <param name="s">文字列</param> 
-        /// <returns>変換したDateTime</returns> 
-        private static DateTime convertDate(string s)
-        {
-            string y = s.Substring(0, 4);
-            string m = s.Substring(4, 2);
-            string d = s.Substring(6, 2);
-            // The 8 digits are parsed as year/month/day through DateTime.Parse using the current
-            // culture.
-            return DateTime.Parse(y + "/" + m + "/" + d);
-        }
         #endregion
     }
 }
